@@ -1,0 +1,103 @@
+using MOL;
+
+using System;
+using System.Runtime.InteropServices;
+
+namespace MOL.SYN
+{
+	//
+	// SYN100
+	//
+
+	public unsafe class SYN : MOL.Common_API_SYN
+	{
+		#region declaration
+
+		SYN_CLR* syn;
+
+		/// <summary>
+		/// Disposal frees the ini file name buffer, then always runs base disposal.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				try
+				{
+					Marshal.FreeHGlobal(new IntPtr(ini_file_name));
+				}
+				finally
+				{
+					base.Dispose(true); 
+				}
+			}
+			else
+			{
+
+				try
+				{
+				}
+				finally
+				{
+					base.Dispose(false); 
+				}
+			}
+		}
+
+		/// <summary>
+		/// Reset is left off because a reset can make the LO hop; the register write is pulsed true
+		/// then false to load the DDS registers.
+		/// </summary>
+		internal void ini_default_value()
+		{
+			reset = false;//don't reset on ,may make the LO hopping.
+			// to set the DDS registers.
+			syn100_Reg_WR(syn, true);//reset
+			syn100_Reg_WR(syn, false);//not reset
+			syn100_AB_sel(syn, false);//selected everything from A side.
+		}
+
+		#endregion //declaration
+
+		#region SYN_int
+
+		public bool reset
+                {
+			set
+                        {
+				syn100_set_reset(syn, value);
+			}
+		}
+		public UInt32 frequency_code_cha
+                {
+			set
+                        {
+				syn100_Freq_Code_A(syn, value);
+			}
+		}
+		public UInt32 frequency_code_chb
+                {
+			set
+                        {
+				syn100_Freq_Code_B(syn, value);
+			}
+		}
+		public UInt32 phase_code_cha
+                {
+			set
+                        {
+				syn100_Phase_Code_A(syn, value);
+			}
+		}
+		public UInt32 phase_code_chb
+                {
+			set
+                        {
+				syn100_Phase_Code_B(syn, value);
+			}
+		}
+
+		#endregion //SYN_int
+
+	}
+}
