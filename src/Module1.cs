@@ -226,7 +226,7 @@ internal static unsafe void WfManagerFlush(MOL.WF_Manager*c){fflush((_iobuf*)*(I
 /// Bit 0 of d decides whether the memory is also freed. The same convention holds in the other
 /// *Delete helpers.
 /// </summary>
-internal static unsafe void*SignatureManagerDelete(MOL.SIGNATURE_MANAGER*c,U4 d){ewo(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
+internal static unsafe void*SignatureManagerDelete(MOL.SIGNATURE_MANAGER*c,U4 d){SignatureManagerClear(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
 internal static unsafe void*FwInstallerDelete(FW_Installer*c,U4 d){FwInstallerDestroy(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
 internal static unsafe void*CyUsbDeviceHandle(CCyUSBDevice*c){void*d=(void*)*(I4*)((U1*)c+2420);return d;}
 /// <summary>
@@ -374,7 +374,7 @@ internal static unsafe U1 FpgaGetShadow(MOL.Module_FPGA*c,U1 d){U1 f=*(U1*)((U1*
 /// Does nothing unless the byte at +144 is nonzero. Otherwise it flips one bit with a
 /// read-modify-write.
 /// </summary>
-internal static unsafe void FpgaToggleBit(MOL.Module_FPGA*c,U1 d,U1 f){if(*(U1*)((U1*)c+144)==0){}else{U1 h;U1 i=(U1)(1u<<f);h=erv(c,d);h=(U1)(h^i);ery(c,d,h);}}
+internal static unsafe void FpgaToggleBit(MOL.Module_FPGA*c,U1 d,U1 f){if(*(U1*)((U1*)c+144)==0){}else{U1 h;U1 i=(U1)(1u<<f);h=FpgaGetShadow(c,d);h=(U1)(h^i);ery(c,d,h);}}
 /// <summary>
 /// Toggles h times, so an even count leaves the bit as it started and an odd count inverts it. A
 /// count of 0 does nothing.
@@ -386,8 +386,8 @@ internal static unsafe void FpgaToggleBankBit(MOL.Module_FPGA*c,U1 bank,U1 regis
 /// Bank-addressed form of FpgaPulseBit, with the same even and odd count rule.
 /// </summary>
 internal static unsafe void FpgaPulseBankBit(MOL.Module_FPGA*c,U1 bank,U1 register,U1 bitIndex,U4 count){if(*(U1*)((U1*)c+144)==0){}else{for(I4 d=0;(U4)d<count;d=d+1){FpgaToggleBankBit(c,bank,register,bitIndex);}}}
-internal static unsafe void FpgaSetEnable(MOL.Module_FPGA*c,bool d){U1 f=erv(c,17);if(d){f=(U1)(f|2);}else{f=(U1)(f&253);}ery(c,17,f);}
-internal static unsafe bool FpgaGetEnable(MOL.Module_FPGA*c){bool d;U1 f=erv(c,17);if((f&2)!=0){d=true;}else{d=false;}return d;}
+internal static unsafe void FpgaSetEnable(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShadow(c,17);if(d){f=(U1)(f|2);}else{f=(U1)(f&253);}ery(c,17,f);}
+internal static unsafe bool FpgaGetEnable(MOL.Module_FPGA*c){bool d;U1 f=FpgaGetShadow(c,17);if((f&2)!=0){d=true;}else{d=false;}return d;}
 /// <summary>
 /// Multiplies the period by the scale at +8, truncates it to 32 bits and writes it LSB first to
 /// registers 39..42. Example: a product of 100000 (0x186A0) writes A0, 86, 01, 00. Products at or
@@ -398,48 +398,48 @@ internal static unsafe void FpgaSetPeriod(MOL.Module_FPGA*c,R8 d){d=d* *(R8*)((U
 /// Rebuilds the 32-bit count from registers 39..42, low byte first, and divides by the same scale.
 /// A scale of 0 gives an infinite or NaN result.
 /// </summary>
-internal static unsafe R8 FpgaGetPeriod(MOL.Module_FPGA*c){U4 d=erv(c,39)&255u;d=d|((erv(c,40)&255u)<<8);d=d|((erv(c,41)&255u)<<16);d=d|((erv(c,42)&255u)<<24);R8 f;R8 h=d/ *(R8*)((U1*)c+8);f=h;return f;}
-internal static unsafe void FpgaSetTrigger(MOL.Module_FPGA*c,bool d){U1 f=erv(c,17);if(d){f=(U1)(f|4);}else{f=(U1)(f&251);}ery(c,17,f);}
-internal static unsafe bool FpgaGetTrigger(MOL.Module_FPGA*c){bool d;U1 f=erv(c,17);if((f&4)!=0){d=true;}else{d=false;}return d;}
+internal static unsafe R8 FpgaGetPeriod(MOL.Module_FPGA*c){U4 d=FpgaGetShadow(c,39)&255u;d=d|((FpgaGetShadow(c,40)&255u)<<8);d=d|((FpgaGetShadow(c,41)&255u)<<16);d=d|((FpgaGetShadow(c,42)&255u)<<24);R8 f;R8 h=d/ *(R8*)((U1*)c+8);f=h;return f;}
+internal static unsafe void FpgaSetTrigger(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShadow(c,17);if(d){f=(U1)(f|4);}else{f=(U1)(f&251);}ery(c,17,f);}
+internal static unsafe bool FpgaGetTrigger(MOL.Module_FPGA*c){bool d;U1 f=FpgaGetShadow(c,17);if((f&4)!=0){d=true;}else{d=false;}return d;}
 /// <summary>
 /// Clears the channel's bit in register 34 before ORing the new value in, so both true and false
 /// take effect. Channel numbers must be 0..7 to stay inside the byte.
 /// </summary>
-internal static unsafe void FpgaSetChannel(MOL.Module_FPGA*c,I2 d,bool f){U1 h=erv(c,34);h=(U1)(h&~(1u<<d));I4 i;if(f){i=1;}else{i=0;}h=(U1)(h|(i<<d));ery(c,34,h);}
-internal static unsafe bool FpgaGetChannel(MOL.Module_FPGA*c,I2 d){bool f;U1 h=erv(c,34);if((h&1<<d)!=0){f=true;}else{f=false;}return f;}
+internal static unsafe void FpgaSetChannel(MOL.Module_FPGA*c,I2 d,bool f){U1 h=FpgaGetShadow(c,34);h=(U1)(h&~(1u<<d));I4 i;if(f){i=1;}else{i=0;}h=(U1)(h|(i<<d));ery(c,34,h);}
+internal static unsafe bool FpgaGetChannel(MOL.Module_FPGA*c,I2 d){bool f;U1 h=FpgaGetShadow(c,34);if((h&1<<d)!=0){f=true;}else{f=false;}return f;}
 /// <summary>
 /// Bit 2 of register 10 is cleared first, so false always turns looping off.
 /// </summary>
-internal static unsafe void FpgaSetLoop(MOL.Module_FPGA*c,bool d){U1 f=erv(c,10);f=(U1)(f&251);if(d){f=(U1)(f|4);}ery(c,10,f);}
-internal static unsafe bool FpgaGetLoop(MOL.Module_FPGA*c){bool d;if((erv(c,10)&4)!=0){d=true;}else{d=false;}return d;}
+internal static unsafe void FpgaSetLoop(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShadow(c,10);f=(U1)(f&251);if(d){f=(U1)(f|4);}ery(c,10,f);}
+internal static unsafe bool FpgaGetLoop(MOL.Module_FPGA*c){bool d;if((FpgaGetShadow(c,10)&4)!=0){d=true;}else{d=false;}return d;}
 /// <summary>
 /// Bit 7 of register 10 is the reset line. The other bits are kept.
 /// </summary>
-internal static unsafe void FpgaReset(MOL.Module_FPGA*c,bool d){U1 f=erv(c,10);if(d){ery(c,10,(U1)(f|128));}else{ery(c,10,(U1)(f&127));}}
+internal static unsafe void FpgaReset(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShadow(c,10);if(d){ery(c,10,(U1)(f|128));}else{ery(c,10,(U1)(f&127));}}
 /// <summary>
 /// Asserts reset and then releases it, so the line always ends cleared.
 /// </summary>
-internal static unsafe void FpgaReset(MOL.Module_FPGA*c){U1 d=erv(c,10);FpgaReset(c,true);FpgaReset(c,false);}
+internal static unsafe void FpgaReset(MOL.Module_FPGA*c){U1 d=FpgaGetShadow(c,10);FpgaReset(c,true);FpgaReset(c,false);}
 /// <summary>
 /// Bit 2 of register 1 is set and then cleared in two separate writes, making a single pulse.
 /// Merging the writes would lose the pulse.
 /// </summary>
-internal static unsafe void FpgaStrobe(MOL.Module_FPGA*c){U1 d=erv(c,1);d=(U1)(d|4u);ery(c,1,d);d=(U1)(d&4294967291u);ery(c,1,d);}
+internal static unsafe void FpgaStrobe(MOL.Module_FPGA*c){U1 d=FpgaGetShadow(c,1);d=(U1)(d|4u);ery(c,1,d);d=(U1)(d&4294967291u);ery(c,1,d);}
 /// <summary>
 /// 4294967247 is ~0x30, which clears bits 4-5. Only the low two bits of x land there. Example: x=2
 /// sets 0x20.
 /// </summary>
-internal static unsafe void FpgaSetMode(MOL.Module_FPGA*c,U1 x){U1 d=erv(c,1);d=(U1)(d&4294967247u);d=(U1)(d|((x&3u)<<4));ery(c,1,d);}
+internal static unsafe void FpgaSetMode(MOL.Module_FPGA*c,U1 x){U1 d=FpgaGetShadow(c,1);d=(U1)(d&4294967247u);d=(U1)(d|((x&3u)<<4));ery(c,1,d);}
 /// <summary>
 /// 4294967288 is ~7, which clears bits 0-2. Only the low three bits of x are kept as the gain.
 /// </summary>
-internal static unsafe void FpgaSetGain(MOL.Module_FPGA*c,U1 x){U1 d=erv(c,2);d=(U1)(d&4294967288u);d=(U1)(d|x&7u);ery(c,2,d);}
+internal static unsafe void FpgaSetGain(MOL.Module_FPGA*c,U1 x){U1 d=FpgaGetShadow(c,2);d=(U1)(d&4294967288u);d=(U1)(d|x&7u);ery(c,2,d);}
 internal static unsafe U4 FpgaGetStatus(MOL.Module_FPGA*c){U4 d=erw(c,6);return d;}
 /// <summary>
 /// The low three bits of register 1 select which of the eight ID bytes register 59 returns. They
 /// start at 0 and step 0..7 while the other bits are kept. d must hold 8 bytes.
 /// </summary>
-internal static unsafe void FpgaReadId(MOL.Module_FPGA*c,U1*d){U1 f=erv(c,1);f=(U1)(f&248);for(I4 h=0;h<8;h=h+1){ery(c,1,f);*(U1*)((U1*)d+h)=erw(c,59);f=(U1)(f+1u);}}
+internal static unsafe void FpgaReadId(MOL.Module_FPGA*c,U1*d){U1 f=FpgaGetShadow(c,1);f=(U1)(f&248);for(I4 h=0;h<8;h=h+1){ery(c,1,f);*(U1*)((U1*)d+h)=erw(c,59);f=(U1)(f+1u);}}
 /// <summary>
 /// The A channel stores value+1, and FpgaReadDelayA subtracts 1. Bit 1 of register 31 selects A (0)
 /// or B (1), and bit 2 is pulsed 0-1-0 to latch the value.
@@ -572,7 +572,7 @@ internal static unsafe void SynWriteD(MOL.SYN.SYN_100*c,U4 d){exu(c,true);exu(c,
 internal static unsafe USB.PORT_IO*PortIoConstruct(USB.PORT_IO*c){*(I4*)c=255;*(I4*)((U1*)c+4)=0;return c;}
 internal static unsafe void Uidc2Destroy(USB.UIDC2*c){}
 internal static unsafe void Uidc2SetLog(USB.UIDC2*c,_iobuf*d){eik((USB.USB_IDC*)c,d);}
-internal static unsafe void Uidc2Write(USB.UIDC2*c,U1*d){ejk((USB.USBX*)c,d);}
+internal static unsafe void Uidc2Write(USB.UIDC2*c,U1*d){UsbxWriteBlock((USB.USBX*)c,d);}
 /// <summary>
 /// Port records are 8 bytes each from +492: the direction word first, then the value word at +4.
 /// </summary>
@@ -593,7 +593,7 @@ internal static unsafe void Uidc2MapPin(USB.UIDC2*c,I4 d,I4*f,I4*h){bool i;if((d
 internal static unsafe void Uidc2MapConnectorPin(USB.UIDC2*c,I4 d,I4*f,I4*h){I4 i,j;I4 l=d;if(d<=50){j=0;}else{j=6;d=d-50;}if((d-(d/2)*2)!=0){d=d>>1;i=d/8;d=d-(i*8);*h=7-d;*f=j+(i*2);}else{d=d-1;d=d>>1;i=d/8;d=d-(i*8);*h=7-d;*f=j+(i*2+1);}}
 internal static unsafe U4 Uidc2GetPortValue(USB.UIDC2*c,I4 d){U4 f=(U4)(*(I4*)((U1*)c+492+d*8+4));return f;}
 internal static unsafe void Uidc2SetPortValue(USB.UIDC2*c,I4 d,U4 f){*(I4*)((U1*)c+492+d*8+4)=(I4)f;}
-internal static unsafe void*UserPageDelete(MOL.User_Page*c,U4 d){fay(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
+internal static unsafe void*UserPageDelete(MOL.User_Page*c,U4 d){UserPageReset(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
 /// <summary>
 /// The page count is reloaded from +768 and both indices are cleared.
 /// </summary>
@@ -612,8 +612,8 @@ internal static unsafe I2 PageManagerGetPages(MOL.uPage_Manager*c){I2 d=*(I2*)((
 /// 132-byte stride.
 /// </summary>
 internal static unsafe void PageManagerStopPage(MOL.uPage_Manager*c){UserPageStop((MOL.User_Page*)(*(I4*)((U1*)c+16)+*(I2*)((U1*)c+772)*724));}
-internal static unsafe void PageManagerStoreWaveform(MOL.uPage_Manager*c,MOL.WF*d){few((MOL.WF*)(*(I4*)((U1*)c+744)+*(I2*)((U1*)c+772)*132),d);}
-internal static unsafe void PageManagerLoadWaveform(MOL.uPage_Manager*c,MOL.WF*d){few(d,(MOL.WF*)(*(I4*)((U1*)c+744)+*(I2*)((U1*)c+772)*132));}
+internal static unsafe void PageManagerStoreWaveform(MOL.uPage_Manager*c,MOL.WF*d){WfAssign((MOL.WF*)(*(I4*)((U1*)c+744)+*(I2*)((U1*)c+772)*132),d);}
+internal static unsafe void PageManagerLoadWaveform(MOL.uPage_Manager*c,MOL.WF*d){WfAssign(d,(MOL.WF*)(*(I4*)((U1*)c+744)+*(I2*)((U1*)c+772)*132));}
 internal static unsafe void PageManagerSetRam(MOL.uPage_Manager*c,I2 d){*(I2*)((U1*)c+756)=d;UserPageSetRam((MOL.User_Page*)(*(I4*)((U1*)c+16)+*(I2*)((U1*)c+772)*724),d);}
 internal static unsafe void PageManagerWrite(MOL.uPage_Manager*c,U4 d){fbg((MOL.User_Page*)(*(I4*)((U1*)c+16)+*(I2*)((U1*)c+772)*724),d,(U4*)((U1*)c+776));}
 internal static unsafe void PageManagerFinish(MOL.uPage_Manager*c){fbi((MOL.User_Page*)(*(I4*)((U1*)c+16)+*(I2*)((U1*)c+772)*724));}
@@ -759,10 +759,93 @@ internal static unsafe U1 WmClrCodeToGain(MOL.WM.WM_CLR*c,U1 d){U1 f=default(U1)
 /// Inverse of WmClrCodeToGain. A gain not in the table falls back to code 2.
 /// </summary>
 internal static unsafe U1 WmClrGainToCode(MOL.WM.WM_CLR*c,U1 d){U1 f;I4 h=d;h=h-3;switch(h){case 0:f=0;break;case 3:f=1;break;case 6:f=2;break;case 9:f=3;break;default:f=2;break;}return f;}
-internal static unsafe void WmClrLatch(MOL.WM.WM_CLR*c){ffy(c,true);ffy(c,false);fga(c);}
+internal static unsafe void WmClrLatch(MOL.WM.WM_CLR*c){ffy(c,true);ffy(c,false);WmClrUpdate(c);}
 /// <summary>
 /// Busy-waits and never sleeps. The unsigned difference still works when TickCount wraps, and x=0
 /// returns at once.
 /// </summary>
 internal static void my_delay(U4 x){U4 c=(U4)System.Environment.TickCount;if(0<x){while((U4)(System.Environment.TickCount-(I4)c)<x){}}}
+internal static U4 cyk;
+internal static I4 cyi;
+internal static I4 debugdump_level;
+public static extern unsafe _iobuf*MY_LOG_fopen(D*p0);
+public static extern unsafe I4 fprintf(_iobuf*p0,D*p1);
+public static extern unsafe I4 fprintf(_iobuf*p0,D*p1,U4 p2);
+public static extern unsafe I4 fprintf(_iobuf*p0,D*p1,I4 p2);
+public static extern unsafe I4 fprintf(_iobuf*p0,D*p1,D*p2);
+public static extern unsafe I4 fprintf(_iobuf*p0,D*p1,R8 p2);
+internal static unsafe void dyw(std._Iterator_base*c,std._Iterator_base*d){*(I4*)c=*(I4*)d;}
+internal static unsafe void dyx(std._Iterator_base*c){*(I4*)c=0;*(I4*)((U1*)c+4)=0;}
+internal static unsafe void dzr(MOL.FW_ASIC*c,U4 d,U4 f){}
+internal static unsafe void edh(Clock_Module*c,U4 d,R8 f){*(R8*)((U1*)c+400+(I4)(d*8u))=f;}
+internal static unsafe void edo(USB.USB_IDC*c,USB.USB_IDC*d){*(I4*)((U1*)c+4)=*(I4*)((U1*)d+4);}
+internal static unsafe void eec(MOL.DSM.DSM301*c){}
+internal static unsafe void eez(MOL.DDS*c,U4 d){}
+internal static unsafe USB.USB_IDC*eig(USB.USB_IDC*c){*(I4*)((U1*)c+4)=0;*(I4*)((U1*)c+264)=0;*(I4*)((U1*)c+268)=0;*(I4*)((U1*)c+372)=0;return c;}
+internal static unsafe void eik(USB.USB_IDC*c,_iobuf*d){*(I4*)((U1*)c+264)=(I4)d;}
+internal static unsafe void eim(USB.USB_IDC*c,U4 d,I4 f,I4 h){}
+internal static unsafe void eip(USB.USB_IDC*c,U4 d,U4 f){}
+internal static unsafe void eis(USB.USB_IDC*c){}
+internal static unsafe void ejj(USB.USBX*c,U4 d,U4*f,I4 h){}
+internal static unsafe U4 enu(MOL.Module*c){U4 d=0;return d;}
+internal static unsafe U1 erw(MOL.Module_FPGA*c,U1 d){U1 f=0;return f;}
+internal static unsafe void ery(MOL.Module_FPGA*c,U1 d,U1 f){FpgaSetShadow(c,d,f);FpgaUpdate(c);}
+internal static unsafe void erz(MOL.Module_FPGA*c,U1 d,U1 f,U1 h){U1 i=FpgaGetShadow(c,d);if(h!=0){i=(U1)(i|(1u<<f));}else{i=(U1)(i&~(1u<<f));}ery(c,d,i);}
+internal static unsafe void esi(MOL.Module_FPGA*c,U1 bank,U1 register,U1 value){}
+internal static unsafe U1 esj(MOL.Module_FPGA*c,U1 bank,U1 register){U1 d=0;return d;}
+internal static unsafe void evh(MY_LOG*c,D*d){string_delete((D**)c);strasgn((D**)c,d);}
+internal static unsafe void exq(MOL.SYN.SYN_100*c,U4 d){SynSet(c,0u,d);}
+internal static unsafe void exr(MOL.SYN.SYN_100*c,U4 d){SynSet(c,1u,d);}
+internal static unsafe void exs(MOL.SYN.SYN_100*c,U4 d){SynSet(c,2u,d);}
+internal static unsafe void ext(MOL.SYN.SYN_100*c,U4 d){SynSet(c,3u,d);}
+internal static unsafe void exu(MOL.SYN.SYN_100*c,bool d){SynSet(c,4u,(U4)(d?1:0));}
+internal static unsafe void exv(MOL.SYN.SYN_100*c,bool d){SynSet(c,5u,(U4)(d?1:0));}
+internal static unsafe void exx(MOL.SYN.SYN_100*c,bool d){SynSet(c,6u,(U4)(d?1:0));}
+/// <summary>
+/// Makes page d the current one.
+/// </summary>
+internal static unsafe void ezq(MOL.uPage_Manager*c,I4 d){*(I2*)((U1*)c+772)=(I2)d;}
+/// <summary>
+/// Restores the memory size d and the page count f.
+/// </summary>
+internal static unsafe void fan(MOL.uPage_Manager*c,U4 d,U4 f){PageManagerSetMemorySize(c,d);PageManagerSetPageCount(c,f);}
+/// <summary>
+/// Puts one word into the page buffer at the write pointer (+12), counts it in +8 and in *f, and leaves the page in state 2.
+/// </summary>
+internal static unsafe void fbg(MOL.User_Page*c,U4 d,U4*f){*(U4*)*(I4*)((U1*)c+12)=d;*(I4*)((U1*)c+12)=*(I4*)((U1*)c+12)+4;*(I4*)((U1*)c+8)=*(I4*)((U1*)c+8)+4;*f=*f+1;*(I2*)((U1*)c+136)=2;}
+internal static unsafe void fbi(MOL.User_Page*c){}
+internal static unsafe void fbm(MOL.User_Page*c,TP*d,U4 f,U4*h,U4 i){UserPageWriteHeader(c,d,(U1)f,(U1)i,*h);}
+/// <summary>
+/// Sets the filter length and allocates its coefficients.
+/// </summary>
+internal static unsafe void fbu(MOL.DSP_Filter*c,I4 d){*(I4*)c=d;*(I4*)((U1*)c+4)=(I4)Allocate((U4)(d*8));}
+internal static unsafe R8 fdg(MOL.WAVEFORM*c,U4 d,U4 f){R8 h=WaveformSample(c,d,f);return h;}
+/// <summary>
+/// The windowed sample offset to 0..4094.
+/// </summary>
+internal static unsafe U4 fdi(MOL.WAVEFORM*c,U4 d,U4 f){U4 h=(U4)(2047*(1+WaveformWindowed(c,d,f)));return h;}
+internal static unsafe MOL.WF*fes(MOL.WF*c){fec(c);return c;}
+internal static unsafe void fec(MOL.WF*c){*(I4*)((U1*)c+4)=0;*(I4*)((U1*)c+8)=0;*(I4*)((U1*)c+12)=0;*(I4*)((U1*)c+16)=0;*(I4*)((U1*)c+32)=0;*(I4*)((U1*)c+80)=0;*(I4*)((U1*)c+84)=0;*(I4*)((U1*)c+88)=0;*(I4*)((U1*)c+92)=0;*(I4*)((U1*)c+96)=0;*(I4*)((U1*)c+100)=0;}
+/// <summary>
+/// The pointer slots must be zeroed before strasgn assigns the path into +148.
+/// </summary>
+internal static unsafe void fee(MOL.WF_Manager*c,D*d){*(I4*)((U1*)c+132)=0;*(I4*)((U1*)c+136)=0;*(I4*)((U1*)c+140)=0;*(I4*)((U1*)c+144)=0;*(I4*)((U1*)c+148)=0;*(I4*)((U1*)c+152)=0;strasgn((D**)((U1*)c+148),d);}
+internal static unsafe void fen(MOL.Waveform.WFU*c,MOL.Waveform.WFU*d){*(I4*)((U1*)c+4)=*(I4*)((U1*)d+4);WfuSetName(c,(D*)*(I4*)((U1*)d+8));string_delete((D**)((U1*)c+12));strasgn((D**)((U1*)c+12),(D*)*(I4*)((U1*)d+12));string_delete((D**)((U1*)c+16));strasgn((D**)((U1*)c+16),(D*)*(I4*)((U1*)d+16));*(I4*)((U1*)c+32)=*(I4*)((U1*)d+32);}
+internal static unsafe void ffy(MOL.WM.WM_CLR*c,bool d){WmClrUpdate(c,0u,(U4)(d?1:0));}
+internal static unsafe void LogOpen(MY_LOG*c){*(I4*)((U1*)c+16)=(I4)MY_LOG_fopen((D*)*(I4*)c);}
+internal static unsafe void LogPrint(MY_LOG*c,bool d,D*f){LogPrint(c,(U4)(d?1:0),f);}
+internal static unsafe void LogPrint(MY_LOG*c,D*d){if((*(I4*)((U1*)c+12)&1)!=0){}else{if(*(I4*)((U1*)c+16)==0){LogOpen(c);}fprintf((_iobuf*)*(I4*)((U1*)c+16),d);fflush((_iobuf*)*(I4*)((U1*)c+16));}}
+/// <summary>
+/// Writes f bytes as hex, then a line end.
+/// </summary>
+internal static unsafe void LogDump(MY_LOG*c,_iobuf*d,U1*f,U4 h){fixed(U1*i="%02X "u8){for(U4 j=0;j<h;j=j+1){fprintf(d,(D*)i,(U4)f[j]);}}fixed(U1*i="\n"u8){fprintf(d,(D*)i);}}
+/// <summary>
+/// Writes f words as hex, then a line end.
+/// </summary>
+internal static unsafe void LogDump(MY_LOG*c,_iobuf*d,U4*f,U4 h){fixed(U1*i="%08X "u8){for(U4 j=0;j<h;j=j+1){fprintf(d,(D*)i,f[j]);}}fixed(U1*i="\n"u8){fprintf(d,(D*)i);}}
+internal static unsafe void DsmSetValue(MOL.DSM.DSM301*c,U4 d){*(I4*)((U1*)c+12)=(I4)d;*(I4*)((U1*)c+20)=0;*(I4*)((U1*)c+16)=*(I4*)((U1*)c+16)|1;}
+internal static unsafe void DsmReset(MOL.DSM.DSM301*c,U4 d){eez((MOL.DDS*)c,d);}
+internal static unsafe void UsbIdcVendorRequest(USB.USB_IDC*c,U1 d,U4 f,U4 h,U4*i){}
+internal static unsafe void UsbxWriteBlock(USB.USBX*c,U1*d,I4 f){}
+internal static unsafe void ModuleSetEnable(MOL.Module*c,bool d){}
 }

@@ -12,7 +12,7 @@ namespace MOL
 		/// </summary>
 		public static void _Delete(SIGNATURE* __this)
 		{
-			Module.SIGNATURE_Dtor(__this);
+			Module1.SignatureDestroy(__this);
 		}
 	}
 }//namespace MOL

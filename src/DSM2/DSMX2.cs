@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using static Module1;
 
 namespace MOL.DSM2
 {
@@ -14,6 +15,20 @@ namespace MOL.DSM2
 		DSM2_CLR* dsm;
 
 		bool with_level_control;
+
+		public DSMX2(string ini_file, UInt32 sn)
+		{
+			ini_file_name = (sbyte*)Marshal.StringToHGlobalAnsi(ini_file);
+			dsm = dsm_open(sn, ini_file_name);
+			if (dsm == null)
+			{
+				Dispose();
+				throw new ArgumentException("no chirp module " + sn + " on the bus", "sn");
+			}
+			parser_module = dsm;
+			with_level_control = (dsm[0].with_level_control != 0);
+			ini_default_value();
+		}
 
 		/// <summary>
 		/// Managed disposal frees the ini file name buffer before the base class releases the rest;

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using static Module1;
 using MOL;
 
 namespace MOL.FHM
@@ -15,6 +16,15 @@ namespace MOL.FHM
 		USB.USB_Group* ug;
 		FHM_CLR* fhm;
 		UInt32 my_series_number;
+
+		public FHM_API(string ini_file, UInt32 sn)
+		{
+			ini_file_name = (sbyte*)Marshal.StringToHGlobalAnsi(ini_file);
+			ug = (USB.USB_Group*)Marshal.AllocHGlobal(sizeof(USB.USB_Group));
+			fhm = usb_open_FHM(ug, sn, ini_file_name);
+			my_series_number = sn;
+			__is_device_exist = (fhm != null);
+		}
 
 		/// <summary>
 		/// Managed disposal marks the device absent before closing and freeing the group, so

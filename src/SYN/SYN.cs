@@ -2,6 +2,7 @@ using MOL;
 
 using System;
 using System.Runtime.InteropServices;
+using static Module1;
 
 namespace MOL.SYN
 {
@@ -14,6 +15,18 @@ namespace MOL.SYN
 		#region declaration
 
 		SYN_CLR* syn;
+
+		public SYN(string ini_file, UInt32 sn)
+		{
+			ini_file_name = (sbyte*)Marshal.StringToHGlobalAnsi(ini_file);
+			syn = syn100_open(sn, ini_file_name);
+			if (syn == null)
+			{
+				Dispose();
+				throw new ArgumentException("no SYN101 module " + sn + " on the bus", "sn");
+			}
+			ini_default_value();
+		}
 
 		/// <summary>
 		/// Disposal frees the ini file name buffer, then always runs base disposal.

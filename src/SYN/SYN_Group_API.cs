@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using static Module1;
 using MOL;
 
 namespace MOL.SYN
@@ -12,6 +13,11 @@ namespace MOL.SYN
 	public unsafe class SYN_Group_API : IDisposable
     {
                 USB.USB_Group* ug;
+		public SYN_Group_API()
+                {
+			ug = (USB.USB_Group*)Marshal.AllocHGlobal(sizeof(USB.USB_Group));
+			usb_open_group_SYN(ug);
+		}
 		~SYN_Group_API()
                 {
 			Dispose(false);

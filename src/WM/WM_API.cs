@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using static Module1;
 using MOL;
 
 namespace MOL.WM
@@ -20,6 +21,20 @@ namespace MOL.WM
 		internal byte	__tsel0_phase;
 		internal byte __tsel2_phase;
 		internal bool* __tc ;
+
+		public WM_API(string ini_file, UInt32 sn)
+		{
+			ini_file_name = (sbyte*)Marshal.StringToHGlobalAnsi(ini_file);
+			wm = wm_open(sn, ini_file_name);
+			if (wm == null)
+			{
+				Dispose();
+				throw new ArgumentException("no WM401 module " + sn + " on the bus", "sn");
+			}
+			__Clock = wm[0].clock;
+			__tc = wm[0].tc;
+			ini_default_value();
+		}
 
 		protected override void Dispose(bool disposing)
 		{

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using static Module1;
 using MOL;
 
 namespace MOL.WM
@@ -12,6 +13,11 @@ namespace MOL.WM
 public unsafe class WM_Group_API : IDisposable
 	{
 		USB.USB_Group* ug;
+		public WM_Group_API()
+		{
+			ug = (USB.USB_Group*)Marshal.AllocHGlobal(sizeof(USB.USB_Group));
+			usb_open_group_WM(ug);
+		}
 		~WM_Group_API()
                 {
 			Dispose(false);
