@@ -7,7 +7,7 @@ using Xunit;
 // The modules on the bus (bus.runsettings) keep their values for the whole run: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-namespace MOL.Tests
+namespace MOLTests
 {
 	static class Driver
 	{

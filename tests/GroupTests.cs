@@ -2,7 +2,7 @@ using MOL.SYN;
 using MOL.WM;
 using Xunit;
 
-namespace MOL.Tests
+namespace MOLTests
 {
 	public class GroupTests
 	{
