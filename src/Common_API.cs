@@ -24,6 +24,18 @@ namespace MOL
 			Dispose(true);
 			GC.SuppressFinalize(this);
 		}
+
+		/// <summary>
+		/// A module that the driver did not open (its serial is not on the bus) is refused.
+		/// </summary>
+		internal void refuse_if_not_opened(void* module, UInt32 sn)
+		{
+			if (module == null)
+			{
+				Dispose();
+				throw new ArgumentException("module " + sn + " is not on the bus", "sn");
+			}
+		}
 	}
 
 	public abstract class Common_API_SYN : Common_API

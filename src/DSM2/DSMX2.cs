@@ -20,11 +20,7 @@ namespace MOL.DSM2
 		{
 			ini_file_name = (sbyte*)Marshal.StringToHGlobalAnsi(ini_file);
 			dsm = dsm_open(sn, ini_file_name);
-			if (dsm == null)
-			{
-				Dispose();
-				throw new ArgumentException("no chirp module " + sn + " on the bus", "sn");
-			}
+			refuse_if_not_opened(dsm, sn);
 			parser_module = dsm;
 			with_level_control = (dsm[0].with_level_control != 0);
 			ini_default_value();

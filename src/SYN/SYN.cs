@@ -20,11 +20,7 @@ namespace MOL.SYN
 		{
 			ini_file_name = (sbyte*)Marshal.StringToHGlobalAnsi(ini_file);
 			syn = syn100_open(sn, ini_file_name);
-			if (syn == null)
-			{
-				Dispose();
-				throw new ArgumentException("no SYN101 module " + sn + " on the bus", "sn");
-			}
+			refuse_if_not_opened(syn, sn);
 			ini_default_value();
 		}
 

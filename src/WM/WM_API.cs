@@ -26,11 +26,7 @@ namespace MOL.WM
 		{
 			ini_file_name = (sbyte*)Marshal.StringToHGlobalAnsi(ini_file);
 			wm = wm_open(sn, ini_file_name);
-			if (wm == null)
-			{
-				Dispose();
-				throw new ArgumentException("no WM401 module " + sn + " on the bus", "sn");
-			}
+			refuse_if_not_opened(wm, sn);
 			__Clock = wm[0].clock;
 			__tc = wm[0].tc;
 			ini_default_value();
