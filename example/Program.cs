@@ -45,11 +45,18 @@ if (args.Length > 0)
 }
 if (args.Length > 1)
 {
-	using (var dsm = new DSMX2("", uint.Parse(args[1])))
+	try
 	{
-		dsm.chirp1 = 0x01000000;
-		dsm.chirp2 = 0x02000000;
-		dsm.chirp3 = 0x00100000;
-		Console.WriteLine("chirp module " + args[1] + ": data length " + dsm.datalength + ", marker width " + dsm.marker_width);
+		using (var dsm = new DSMX2("", uint.Parse(args[1])))
+		{
+			dsm.chirp1 = 0x01000000;
+			dsm.chirp2 = 0x02000000;
+			dsm.chirp3 = 0x00100000;
+			Console.WriteLine("chirp module " + args[1] + ": data length " + dsm.datalength + ", marker width " + dsm.marker_width);
+		}
+	}
+	catch (ArgumentException)
+	{
+		Console.WriteLine("chirp module " + args[1] + ": not on the bus");
 	}
 }
