@@ -85,11 +85,12 @@ static void fill_group(struct usb_group *g, uint32_t id)
 		if (bus[i].id == id) g->mod[g->device_count++].sn = bus[i].sn;
 }
 
-static uint32_t *slot(struct module *m, const char *name)
+/* The value stored under name; a write (create) makes room for a name not seen before. */
+static uint32_t *slot(struct module *m, const char *name, int create)
 {
 	for (int i = 0; i < m->count; i++)
 		if (strcmp(m->values[i].name, name) == 0) return &m->values[i].value;
-	if (m->count == MAX_VALUES) return NULL;
+	if (!create || m->count == MAX_VALUES) return NULL;
 	snprintf(m->values[m->count].name, sizeof m->values[0].name, "%s", name);
 	m->values[m->count].value = 0;
 	return &m->values[m->count++].value;
@@ -98,7 +99,7 @@ static uint32_t *slot(struct module *m, const char *name)
 static void put(void *handle, const char *name, uint32_t value)
 {
 	struct module *m = handle;
-	uint32_t *v = slot(m, name);
+	uint32_t *v = slot(m, name, 1);
 	bus_writes++;
 	if (v) *v = value;
 	fprintf(stderr, "moldrv: %u %s %u\n", m->sn, name, value);
@@ -106,7 +107,7 @@ static void put(void *handle, const char *name, uint32_t value)
 
 static uint32_t get(void *handle, const char *name)
 {
-	uint32_t *v = slot(handle, name);
+	uint32_t *v = slot(handle, name, 0);
 	return v ? *v : 0;
 }
 
