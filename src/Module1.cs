@@ -19,13 +19,13 @@ public static extern unsafe std.cv*CvCopyConstruct(std.cv*p0,std.cv*p1);
 public static extern unsafe std.dj*DjCopyConstruct(std.dj*p0,std.dj*p1);
 [DllImport("MSVCR80.dll",EntryPoint="??3@YAXPAX@Z",SetLastError=true,CallingConvention=CallingConvention.Cdecl),System.Security.SuppressUnmanagedCodeSecurity]
 public static extern unsafe void delete(void*p0);
-[DllImport("MSVCR80.dll",EntryPoint="??_U@YAXPAX@Z",SetLastError=true,CallingConvention=CallingConvention.Cdecl),System.Security.SuppressUnmanagedCodeSecurity]
+[DllImport("MSVCR80.dll",EntryPoint="??_V@YAXPAX@Z",SetLastError=true,CallingConvention=CallingConvention.Cdecl),System.Security.SuppressUnmanagedCodeSecurity]
 public static extern unsafe void DeleteArray(void*p0);
 [DllImport("MSVCR80.dll",EntryPoint="??0_Lockit@std@@QAE@H@Z",SetLastError=true,CallingConvention=CallingConvention.ThisCall),System.Security.SuppressUnmanagedCodeSecurity]
 public static extern unsafe std._Lockit*LockitConstruct(std._Lockit*p0,int p1);
 [DllImport("MSVCR80.dll",EntryPoint="??1_Lockit@std@@QAE@XZ",SetLastError=true,CallingConvention=CallingConvention.ThisCall),System.Security.SuppressUnmanagedCodeSecurity]
 public static extern unsafe void LockitDestroy(std._Lockit*p0);
-[DllImport("VCCORLIB.dll",EntryPoint="??0Exception@std@@QAE@ABV01@@Z",SetLastError=true,CallingConvention=CallingConvention.ThisCall),System.Security.SuppressUnmanagedCodeSecurity]
+[DllImport("VCCORLIB.dll",EntryPoint="??0exception@std@@QAE@ABV01@@Z",SetLastError=true,CallingConvention=CallingConvention.ThisCall),System.Security.SuppressUnmanagedCodeSecurity]
 public static extern unsafe std.exception*ExceptionCopyConstruct(std.exception*p0,std.exception*p1);
 [DllImport("VCCORLIB.dll",EntryPoint="??1exception@std@@UAE@XZ",SetLastError=true,CallingConvention=CallingConvention.ThisCall),System.Security.SuppressUnmanagedCodeSecurity]
 public static extern unsafe void ExceptionDestroy(std.exception*p0);
@@ -474,7 +474,7 @@ internal static unsafe void LogPushPrefix(MY_LOG*c,D*d){if((*(I4*)((U1*)c+12)&1)
 /// <summary>
 /// Does nothing when the depth is 0 or logging is disabled.
 /// </summary>
-internal static unsafe void LogPopPrefix(MY_LOG*c){if((*(I4*)((U1*)c+12)&1)!=0){}else{if(*(I4*)((U1*)c+8)==0){return;}string_delete((D**)(*(I4*)((U1*)c+4)+*(I4*)((U1*)c+8)*4));*(I4*)((U1*)c+8)=*(I4*)((U1*)c+8)-1;}}
+internal static unsafe void LogPopPrefix(MY_LOG*c){if((*(I4*)((U1*)c+12)&1)!=0){}else{if(*(I4*)((U1*)c+8)==0){return;}string_delete((D**)(*(I4*)((U1*)c+4)+(*(I4*)((U1*)c+8)-1)*4));*(I4*)((U1*)c+8)=*(I4*)((U1*)c+8)-1;}}
 /// <summary>
 /// Opens the log on first use and flushes after every write, so output survives a crash.
 /// </summary>

@@ -47,6 +47,7 @@ namespace MOL.DSM2
                 {
 				try
 				{
+					Marshal.FreeHGlobal(new IntPtr(ini_file_name));
 				}
 				finally
 				{

@@ -51,6 +51,9 @@ namespace MOL.FHM
 
 				try
 				{
+					Marshal.FreeHGlobal(new IntPtr(ini_file_name));
+					usb_close_FHM(ug);
+					Marshal.FreeHGlobal(new IntPtr(ug));
 				}
 				finally
 				{

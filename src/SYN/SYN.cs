@@ -45,6 +45,7 @@ namespace MOL.SYN
 
 				try
 				{
+					Marshal.FreeHGlobal(new IntPtr(ini_file_name));
 				}
 				finally
 				{

@@ -50,6 +50,7 @@ namespace MOL.WM
 
 				try
 				{
+					Marshal.FreeHGlobal(new IntPtr(ini_file_name));
 				}
 				finally
 				{
