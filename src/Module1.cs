@@ -113,52 +113,52 @@ public static extern unsafe void FuOpen(FU*p0,D*p1);
 public static extern unsafe void FuWrite(FU*p0,D*p1);
 public static extern unsafe void FuClose(FU*p0);
 public static extern unsafe I4 _unlink(D*p0);
-internal static unsafe std._Iterator_base*IteratorBaseCopy(std._Iterator_base*c,std._Iterator_base*_Right){*(I4*)c=0;*(I4*)((U1*)c+4)=0;dyw(c,_Right);return c;}
+internal static unsafe std._Iterator_base*IteratorBaseCopy(std._Iterator_base*c,std._Iterator_base*_Right){*(I4*)c=0;*(I4*)((U1*)c+4)=0;IteratorBaseAdopt(c,_Right);return c;}
 internal static unsafe D*LogicErrorWhat(std.logic_error*c){D*d=StringCStr((std.r*)((U1*)c+12));return d;}
 internal static unsafe D*RuntimeErrorWhat(std.runtime_error*c){D*d=StringCStr((std.r*)((U1*)c+12));return d;}
-internal static unsafe void SetOutputEnable(MOL.FW_ASIC*c,bool d){if(d){*(D*)((U1*)c+52)=1;}else{*(D*)((U1*)c+52)=0;}dzr(c,2u,(U4)(d?1:0));}
+internal static unsafe void SetOutputEnable(MOL.FW_ASIC*c,bool d){if(d){*(D*)((U1*)c+52)=1;}else{*(D*)((U1*)c+52)=0;}FwAsicSend(c,2u,(U4)(d?1:0));}
 /// <summary>
 /// Any nonzero argument is stored as 1 before it is sent.
 /// </summary>
-internal static unsafe void SetPower(MOL.FW_ASIC*c,U4 d){if(d!=0){*(I4*)((U1*)c+16)=1;}else{*(I4*)((U1*)c+16)=0;}dzr(c,1u,(U4)(*(I4*)((U1*)c+16)));}
+internal static unsafe void SetPower(MOL.FW_ASIC*c,U4 d){if(d!=0){*(I4*)((U1*)c+16)=1;}else{*(I4*)((U1*)c+16)=0;}FwAsicSend(c,1u,(U4)(*(I4*)((U1*)c+16)));}
 internal static unsafe void TogglePower(MOL.FW_ASIC*c){if(*(I4*)((U1*)c+16)!=0){SetPower(c,0);}else{SetPower(c,1);}}
 /// <summary>
 /// The address is limited to 18 bits and sent with register code 3.
 /// </summary>
-internal static unsafe void SetAddress(MOL.FW_ASIC*c,U4 d){d=d&262143;*(I4*)((U1*)c+20)=(I4)d;dzr(c,3u,(U4)(*(I4*)((U1*)c+20)));}
+internal static unsafe void SetAddress(MOL.FW_ASIC*c,U4 d){d=d&262143;*(I4*)((U1*)c+20)=(I4)d;FwAsicSend(c,3u,(U4)(*(I4*)((U1*)c+20)));}
 /// <summary>
 /// Replaces only bits 0-7 of the stored address and resends the whole address.
 /// </summary>
-internal static unsafe void SetAddressLow(MOL.FW_ASIC*c,U4 d){d=d&255;*(I4*)((U1*)c+20)=*(I4*)((U1*)c+20)&-256;*(I4*)((U1*)c+20)=*(I4*)((U1*)c+20)|(I4)d;dzr(c,3u,(U4)(*(I4*)((U1*)c+20)));}
+internal static unsafe void SetAddressLow(MOL.FW_ASIC*c,U4 d){d=d&255;*(I4*)((U1*)c+20)=*(I4*)((U1*)c+20)&-256;*(I4*)((U1*)c+20)=*(I4*)((U1*)c+20)|(I4)d;FwAsicSend(c,3u,(U4)(*(I4*)((U1*)c+20)));}
 /// <summary>
 /// -65281 is ~0xFF00, so only bits 8-15 are replaced.
 /// </summary>
-internal static unsafe void SetAddressHigh(MOL.FW_ASIC*c,U4 d){d=d&255;*(I4*)((U1*)c+20)=*(I4*)((U1*)c+20)&-65281;*(I4*)((U1*)c+20)=*(I4*)((U1*)c+20)|(I4)d<<8;dzr(c,3u,(U4)(*(I4*)((U1*)c+20)));}
-internal static unsafe void SetPortA(MOL.FW_ASIC*c,U4 d){d=d&255;*(I4*)((U1*)c+4)=(I4)d;dzr(c,4u,d);}
+internal static unsafe void SetAddressHigh(MOL.FW_ASIC*c,U4 d){d=d&255;*(I4*)((U1*)c+20)=*(I4*)((U1*)c+20)&-65281;*(I4*)((U1*)c+20)=*(I4*)((U1*)c+20)|(I4)d<<8;FwAsicSend(c,3u,(U4)(*(I4*)((U1*)c+20)));}
+internal static unsafe void SetPortA(MOL.FW_ASIC*c,U4 d){d=d&255;*(I4*)((U1*)c+4)=(I4)d;FwAsicSend(c,4u,d);}
 /// <summary>
 /// Only 8 bits are stored, but bit 8 is added to the value sent so the target knows this is port B.
 /// </summary>
-internal static unsafe void SetPortB(MOL.FW_ASIC*c,U4 d){d=d&255;*(I4*)((U1*)c+8)=(I4)d;d=d|256;dzr(c,4u,d);}
+internal static unsafe void SetPortB(MOL.FW_ASIC*c,U4 d){d=d&255;*(I4*)((U1*)c+8)=(I4)d;d=d|256;FwAsicSend(c,4u,d);}
 /// <summary>
 /// Bit 9 marks port C in the value sent. The stored copy stays at 8 bits.
 /// </summary>
-internal static unsafe void SetPortC(MOL.FW_ASIC*c,U4 d){d=d&255;*(I4*)((U1*)c+12)=(I4)d;d=d|512;dzr(c,4u,d);}
+internal static unsafe void SetPortC(MOL.FW_ASIC*c,U4 d){d=d&255;*(I4*)((U1*)c+12)=(I4)d;d=d|512;FwAsicSend(c,4u,d);}
 /// <summary>
 /// Updates the cached port A byte and then rewrites the whole port.
 /// </summary>
 internal static unsafe void SetPortABit(MOL.FW_ASIC*c,U4 d,U4 f){U4 h=1u<<(I4)f;if(d!=0){*(I4*)((U1*)c+4)=*(I4*)((U1*)c+4)|(I4)h;}else{*(I4*)((U1*)c+4)=*(I4*)((U1*)c+4)&~(I4)h;}SetPortA(c,(U4)(*(I4*)((U1*)c+4)));}
-internal static unsafe void SetControl(MOL.FW_ASIC*c,U4 d){dzr(c,8u,d);}
+internal static unsafe void SetControl(MOL.FW_ASIC*c,U4 d){FwAsicSend(c,8u,d);}
 internal static unsafe void IteratorDestroy(std.db*c){IteratorDfDestroy((std.df*)c);}
 internal static unsafe void ConstIteratorDestroy(std.dc*c){IteratorDgDestroy((std.dg*)c);}
 internal static unsafe void ReverseIteratorDestroy(std.dd*c){IteratorDhDestroy((std.dh*)c);}
 internal static unsafe void ConstReverseIteratorDestroy(std.de*c){IteratorDgDestroy((std.dg*)c);}
-internal static unsafe void IteratorDfDestroy(std.df*c){dyx((std._Iterator_base*)c);}
+internal static unsafe void IteratorDfDestroy(std.df*c){IteratorBaseDestroy((std._Iterator_base*)c);}
 internal static unsafe std.df*IteratorDfCopy(std.df*c,std.df*d){IteratorBaseCopy((std._Iterator_base*)c,(std._Iterator_base*)d);return c;}
 internal static unsafe void IteratorDgDestroy(std.dg*c){IteratorDiDestroy((std.di*)c);}
 internal static unsafe std.dg*IteratorDgCopy(std.dg*c,std.dg*d){IteratorDiCopy((std.di*)c,(std.di*)d);return c;}
-internal static unsafe void IteratorDhDestroy(std.dh*c){dyx((std._Iterator_base*)c);}
+internal static unsafe void IteratorDhDestroy(std.dh*c){IteratorBaseDestroy((std._Iterator_base*)c);}
 internal static unsafe std.dh*IteratorDhCopy(std.dh*c,std.dh*d){IteratorBaseCopy((std._Iterator_base*)c,(std._Iterator_base*)d);return c;}
-internal static unsafe void IteratorDiDestroy(std.di*c){dyx((std._Iterator_base*)c);}
+internal static unsafe void IteratorDiDestroy(std.di*c){IteratorBaseDestroy((std._Iterator_base*)c);}
 internal static unsafe std.di*IteratorDiCopy(std.di*c,std.di*d){IteratorBaseCopy((std._Iterator_base*)c,(std._Iterator_base*)d);return c;}
 internal static unsafe void LogValue(MY_LOG*c,bool x,D*y){LogPrint(c,x,y);}
 internal static unsafe void LogValue(MY_LOG*c,I4 x,D*y){LogPrint(c,x,y);}
@@ -180,15 +180,15 @@ internal static unsafe void ParserEpromDestroy(MOL.Parser_EPROM*c){}
 internal static unsafe U4 AwgPackAddress(MOL.AWG.AWG251*c,U4 d){U4 f=d&196608;f=f<<6;U4 h=d&65535|f;return h;}
 internal static unsafe void AwgParserDestroy(MOL.AWG.AWG_Parser*c){Awg251Destroy((MOL.AWG.AWG251*)c);}
 internal static unsafe void Awg251Destroy(MOL.AWG.AWG251*c){}
-internal static unsafe void ClockSetFrequencyLow(Clock_Module*c,R8 d){edh(c,1u,d);}
-internal static unsafe void ClockSetFrequencyHigh(Clock_Module*c,R8 d){edh(c,2u,d);}
-internal static unsafe void ClockSetStep(Clock_Module*c,R8 d){edh(c,3u,d);}
+internal static unsafe void ClockSetFrequencyLow(Clock_Module*c,R8 d){ClockSetParameter(c,1u,d);}
+internal static unsafe void ClockSetFrequencyHigh(Clock_Module*c,R8 d){ClockSetParameter(c,2u,d);}
+internal static unsafe void ClockSetStep(Clock_Module*c,R8 d){ClockSetParameter(c,3u,d);}
 /// <summary>
 /// Converts milliseconds to microseconds: 1.5 becomes 1500.
 /// </summary>
-internal static unsafe void ClockSetDelayMs(Clock_Module*c,R8 d){edh(c,0u,d*1e+03);}
+internal static unsafe void ClockSetDelayMs(Clock_Module*c,R8 d){ClockSetParameter(c,0u,d*1e+03);}
 internal static unsafe void ClockSetDivider(Clock_Module*c,U4 d){*(I4*)((U1*)c+396)=(I4)d;}
-internal static unsafe void ClockAttachUsb(Clock_Module*c,USB.USB_IDC*d){edo((USB.USB_IDC*)c,d);}
+internal static unsafe void ClockAttachUsb(Clock_Module*c,USB.USB_IDC*d){UsbIdcAttach((USB.USB_IDC*)c,d);}
 /// <summary>
 /// The pointer slot must be zeroed before strasgn assigns into it.
 /// </summary>
@@ -198,7 +198,7 @@ internal static unsafe void CommonEnvDestroy(Common_ENV*c){string_delete((D**)((
 /// Defaults are a low frequency of 2e9, a high of 2.1e9, a step of 1e6, no delay and a divider of
 /// 96.
 /// </summary>
-internal static unsafe Clock_Module*ClockModuleConstruct(Clock_Module*c){eig((USB.USB_IDC*)c);ClockSetFrequencyLow(c,2e+09);ClockSetFrequencyHigh(c,2.1e+09);ClockSetStep(c,1e+06);ClockSetDelayMs(c,0);*(I4*)((U1*)c+396)=96;return c;}
+internal static unsafe Clock_Module*ClockModuleConstruct(Clock_Module*c){UsbIdcConstruct((USB.USB_IDC*)c);ClockSetFrequencyLow(c,2e+09);ClockSetFrequencyHigh(c,2.1e+09);ClockSetStep(c,1e+06);ClockSetDelayMs(c,0);*(I4*)((U1*)c+396)=96;return c;}
 internal static unsafe void DsmSetValue(MOL.DSM.DSM301*c,U4 d,U4 f){DsmSetValue(c,d);}
 internal static unsafe void DsmReset(MOL.DSM.DSM301*c){DsmReset(c,0u);}
 /// <summary>
@@ -217,9 +217,9 @@ internal static unsafe void Dsm200Set(MOL.DSM2.DSM200*c){}
 internal static unsafe void Dsm200Update(MOL.DSM2.DSM200*c){}
 internal static unsafe U4 Dsm200Read(MOL.DSM2.DSM200*c,U4 d){U4 f=0;return f;}
 internal static unsafe void Dsm2ClrLoad(MOL.DSM2.DSM2_CLR*c,D*x){}
-internal static unsafe void Dsm2ClrReset(MOL.DSM2.DSM2_CLR*c){eez((MOL.DDS*)c,0u);}
+internal static unsafe void Dsm2ClrReset(MOL.DSM2.DSM2_CLR*c){DdsReset((MOL.DDS*)c,0u);}
 internal static unsafe void DsmClrLoad(MOL.DSM.DSM_CLR*c,D*x){}
-internal static unsafe void DsmParserDestroy(MOL.DSM.DSM_Parser*c){eec((MOL.DSM.DSM301*)c);}
+internal static unsafe void DsmParserDestroy(MOL.DSM.DSM_Parser*c){Dsm301Destroy((MOL.DSM.DSM301*)c);}
 internal static unsafe void LogValue(MY_LOG*c,R8 x,D*y){LogPrint(c,x,y);}
 internal static unsafe void WfManagerFlush(MOL.WF_Manager*c){fflush((_iobuf*)*(I4*)((U1*)c+140));}
 /// <summary>
@@ -254,8 +254,8 @@ internal static unsafe void UsbIdcRead(USB.USB_IDC*c,U4 d,U4*f){UsbIdcReadBlock(
 /// <summary>
 /// Reads 64 units when no length is given.
 /// </summary>
-internal static unsafe void UsbIdcReadBlock(USB.USB_IDC*c,U4 d,U4*f){ejj((USB.USBX*)c,d,f,64);}
-internal static unsafe void UsbIdcRead(USB.USB_IDC*c,U4 d,U4*f,I4 h){ejj((USB.USBX*)c,d,f,h);}
+internal static unsafe void UsbIdcReadBlock(USB.USB_IDC*c,U4 d,U4*f){UsbxReadBlock((USB.USBX*)c,d,f,64);}
+internal static unsafe void UsbIdcRead(USB.USB_IDC*c,U4 d,U4*f,I4 h){UsbxReadBlock((USB.USBX*)c,d,f,h);}
 internal static unsafe void UsbIdcVendorRequest(USB.USB_IDC*c,U4 d,U4 f,U4*h){UsbIdcVendorRequest(c,(U1)160,d,f,h);}
 internal static unsafe void UsbGroupAppendText(USB.USB_Group*c,D*d){strcat((D*)((U1*)c+868),d);}
 /// <summary>
@@ -310,7 +310,7 @@ internal static unsafe void ModuleSetType(MOL.Module*c,U4 d){*(I4*)((U1*)c+60)=(
 /// <summary>
 /// Ready means bit 2 of the status word is set.
 /// </summary>
-internal static unsafe bool ModuleIsReady(MOL.Module*c){bool d;U4 f=enu(c);if((f&4)!=0){d=true;}else{d=false;}return d;}
+internal static unsafe bool ModuleIsReady(MOL.Module*c){bool d;U4 f=ModuleGetStatus(c);if((f&4)!=0){d=true;}else{d=false;}return d;}
 internal static unsafe void ModuleSetOption(MOL.Module*c,U4 d){}
 internal static unsafe void ModuleCommonSetName(MOL.Module_Common*c,D*d){string_delete((D**)((U1*)c+32));strasgn((D**)((U1*)c+32),d);}
 internal static unsafe void ModuleCommonSetFlag(MOL.Module_Common*c,bool d){*(MT*)((U1*)c+8)=d;}
@@ -374,48 +374,48 @@ internal static unsafe U1 FpgaGetShadow(MOL.Module_FPGA*c,U1 d){U1 f=*(U1*)((U1*
 /// Does nothing unless the byte at +144 is nonzero. Otherwise it flips one bit with a
 /// read-modify-write.
 /// </summary>
-internal static unsafe void FpgaToggleBit(MOL.Module_FPGA*c,U1 d,U1 f){if(*(U1*)((U1*)c+144)==0){}else{U1 h;U1 i=(U1)(1u<<f);h=FpgaGetShadow(c,d);h=(U1)(h^i);ery(c,d,h);}}
+internal static unsafe void FpgaToggleBit(MOL.Module_FPGA*c,U1 d,U1 f){if(*(U1*)((U1*)c+144)==0){}else{U1 h;U1 i=(U1)(1u<<f);h=FpgaGetShadow(c,d);h=(U1)(h^i);FpgaWrite(c,d,h);}}
 /// <summary>
 /// Toggles h times, so an even count leaves the bit as it started and an odd count inverts it. A
 /// count of 0 does nothing.
 /// </summary>
 internal static unsafe void FpgaPulseBit(MOL.Module_FPGA*c,U1 d,U1 f,U4 h){if(*(U1*)((U1*)c+144)==0){}else{for(I4 i=0;(U4)i<h;i=i+1){FpgaToggleBit(c,d,f);}}}
 internal static unsafe void FpgaUpdate(MOL.Module_FPGA*c){}
-internal static unsafe void FpgaToggleBankBit(MOL.Module_FPGA*c,U1 bank,U1 register,U1 bitIndex){if(*(U1*)((U1*)c+144)==0){}else{U1 d;U1 f=(U1)(1u<<bitIndex);d=esj(c,bank,register);d=(U1)(d^f);esi(c,bank,register,d);}}
+internal static unsafe void FpgaToggleBankBit(MOL.Module_FPGA*c,U1 bank,U1 register,U1 bitIndex){if(*(U1*)((U1*)c+144)==0){}else{U1 d;U1 f=(U1)(1u<<bitIndex);d=FpgaReadBank(c,bank,register);d=(U1)(d^f);FpgaWriteBank(c,bank,register,d);}}
 /// <summary>
 /// Bank-addressed form of FpgaPulseBit, with the same even and odd count rule.
 /// </summary>
 internal static unsafe void FpgaPulseBankBit(MOL.Module_FPGA*c,U1 bank,U1 register,U1 bitIndex,U4 count){if(*(U1*)((U1*)c+144)==0){}else{for(I4 d=0;(U4)d<count;d=d+1){FpgaToggleBankBit(c,bank,register,bitIndex);}}}
-internal static unsafe void FpgaSetEnable(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShadow(c,17);if(d){f=(U1)(f|2);}else{f=(U1)(f&253);}ery(c,17,f);}
+internal static unsafe void FpgaSetEnable(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShadow(c,17);if(d){f=(U1)(f|2);}else{f=(U1)(f&253);}FpgaWrite(c,17,f);}
 internal static unsafe bool FpgaGetEnable(MOL.Module_FPGA*c){bool d;U1 f=FpgaGetShadow(c,17);if((f&2)!=0){d=true;}else{d=false;}return d;}
 /// <summary>
 /// Multiplies the period by the scale at +8, truncates it to 32 bits and writes it LSB first to
 /// registers 39..42. Example: a product of 100000 (0x186A0) writes A0, 86, 01, 00. Products at or
 /// above 2^32 or below 0 cannot be represented.
 /// </summary>
-internal static unsafe void FpgaSetPeriod(MOL.Module_FPGA*c,R8 d){d=d* *(R8*)((U1*)c+8);U4 f=(U4)d;ery(c,39,(U1)(f&255));f=f>>8;ery(c,40,(U1)(f&255));f=f>>8;ery(c,41,(U1)(f&255));f=f>>8;ery(c,42,(U1)(f&255));}
+internal static unsafe void FpgaSetPeriod(MOL.Module_FPGA*c,R8 d){d=d* *(R8*)((U1*)c+8);U4 f=(U4)d;FpgaWrite(c,39,(U1)(f&255));f=f>>8;FpgaWrite(c,40,(U1)(f&255));f=f>>8;FpgaWrite(c,41,(U1)(f&255));f=f>>8;FpgaWrite(c,42,(U1)(f&255));}
 /// <summary>
 /// Rebuilds the 32-bit count from registers 39..42, low byte first, and divides by the same scale.
 /// A scale of 0 gives an infinite or NaN result.
 /// </summary>
 internal static unsafe R8 FpgaGetPeriod(MOL.Module_FPGA*c){U4 d=FpgaGetShadow(c,39)&255u;d=d|((FpgaGetShadow(c,40)&255u)<<8);d=d|((FpgaGetShadow(c,41)&255u)<<16);d=d|((FpgaGetShadow(c,42)&255u)<<24);R8 f;R8 h=d/ *(R8*)((U1*)c+8);f=h;return f;}
-internal static unsafe void FpgaSetTrigger(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShadow(c,17);if(d){f=(U1)(f|4);}else{f=(U1)(f&251);}ery(c,17,f);}
+internal static unsafe void FpgaSetTrigger(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShadow(c,17);if(d){f=(U1)(f|4);}else{f=(U1)(f&251);}FpgaWrite(c,17,f);}
 internal static unsafe bool FpgaGetTrigger(MOL.Module_FPGA*c){bool d;U1 f=FpgaGetShadow(c,17);if((f&4)!=0){d=true;}else{d=false;}return d;}
 /// <summary>
 /// Clears the channel's bit in register 34 before ORing the new value in, so both true and false
 /// take effect. Channel numbers must be 0..7 to stay inside the byte.
 /// </summary>
-internal static unsafe void FpgaSetChannel(MOL.Module_FPGA*c,I2 d,bool f){U1 h=FpgaGetShadow(c,34);h=(U1)(h&~(1u<<d));I4 i;if(f){i=1;}else{i=0;}h=(U1)(h|(i<<d));ery(c,34,h);}
+internal static unsafe void FpgaSetChannel(MOL.Module_FPGA*c,I2 d,bool f){U1 h=FpgaGetShadow(c,34);h=(U1)(h&~(1u<<d));I4 i;if(f){i=1;}else{i=0;}h=(U1)(h|(i<<d));FpgaWrite(c,34,h);}
 internal static unsafe bool FpgaGetChannel(MOL.Module_FPGA*c,I2 d){bool f;U1 h=FpgaGetShadow(c,34);if((h&1<<d)!=0){f=true;}else{f=false;}return f;}
 /// <summary>
 /// Bit 2 of register 10 is cleared first, so false always turns looping off.
 /// </summary>
-internal static unsafe void FpgaSetLoop(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShadow(c,10);f=(U1)(f&251);if(d){f=(U1)(f|4);}ery(c,10,f);}
+internal static unsafe void FpgaSetLoop(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShadow(c,10);f=(U1)(f&251);if(d){f=(U1)(f|4);}FpgaWrite(c,10,f);}
 internal static unsafe bool FpgaGetLoop(MOL.Module_FPGA*c){bool d;if((FpgaGetShadow(c,10)&4)!=0){d=true;}else{d=false;}return d;}
 /// <summary>
 /// Bit 7 of register 10 is the reset line. The other bits are kept.
 /// </summary>
-internal static unsafe void FpgaReset(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShadow(c,10);if(d){ery(c,10,(U1)(f|128));}else{ery(c,10,(U1)(f&127));}}
+internal static unsafe void FpgaReset(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShadow(c,10);if(d){FpgaWrite(c,10,(U1)(f|128));}else{FpgaWrite(c,10,(U1)(f&127));}}
 /// <summary>
 /// Asserts reset and then releases it, so the line always ends cleared.
 /// </summary>
@@ -424,47 +424,47 @@ internal static unsafe void FpgaReset(MOL.Module_FPGA*c){U1 d=FpgaGetShadow(c,10
 /// Bit 2 of register 1 is set and then cleared in two separate writes, making a single pulse.
 /// Merging the writes would lose the pulse.
 /// </summary>
-internal static unsafe void FpgaStrobe(MOL.Module_FPGA*c){U1 d=FpgaGetShadow(c,1);d=(U1)(d|4u);ery(c,1,d);d=(U1)(d&4294967291u);ery(c,1,d);}
+internal static unsafe void FpgaStrobe(MOL.Module_FPGA*c){U1 d=FpgaGetShadow(c,1);d=(U1)(d|4u);FpgaWrite(c,1,d);d=(U1)(d&4294967291u);FpgaWrite(c,1,d);}
 /// <summary>
 /// 4294967247 is ~0x30, which clears bits 4-5. Only the low two bits of x land there. Example: x=2
 /// sets 0x20.
 /// </summary>
-internal static unsafe void FpgaSetMode(MOL.Module_FPGA*c,U1 x){U1 d=FpgaGetShadow(c,1);d=(U1)(d&4294967247u);d=(U1)(d|((x&3u)<<4));ery(c,1,d);}
+internal static unsafe void FpgaSetMode(MOL.Module_FPGA*c,U1 x){U1 d=FpgaGetShadow(c,1);d=(U1)(d&4294967247u);d=(U1)(d|((x&3u)<<4));FpgaWrite(c,1,d);}
 /// <summary>
 /// 4294967288 is ~7, which clears bits 0-2. Only the low three bits of x are kept as the gain.
 /// </summary>
-internal static unsafe void FpgaSetGain(MOL.Module_FPGA*c,U1 x){U1 d=FpgaGetShadow(c,2);d=(U1)(d&4294967288u);d=(U1)(d|x&7u);ery(c,2,d);}
-internal static unsafe U4 FpgaGetStatus(MOL.Module_FPGA*c){U4 d=erw(c,6);return d;}
+internal static unsafe void FpgaSetGain(MOL.Module_FPGA*c,U1 x){U1 d=FpgaGetShadow(c,2);d=(U1)(d&4294967288u);d=(U1)(d|x&7u);FpgaWrite(c,2,d);}
+internal static unsafe U4 FpgaGetStatus(MOL.Module_FPGA*c){U4 d=FpgaRead(c,6);return d;}
 /// <summary>
 /// The low three bits of register 1 select which of the eight ID bytes register 59 returns. They
 /// start at 0 and step 0..7 while the other bits are kept. d must hold 8 bytes.
 /// </summary>
-internal static unsafe void FpgaReadId(MOL.Module_FPGA*c,U1*d){U1 f=FpgaGetShadow(c,1);f=(U1)(f&248);for(I4 h=0;h<8;h=h+1){ery(c,1,f);*(U1*)((U1*)d+h)=erw(c,59);f=(U1)(f+1u);}}
+internal static unsafe void FpgaReadId(MOL.Module_FPGA*c,U1*d){U1 f=FpgaGetShadow(c,1);f=(U1)(f&248);for(I4 h=0;h<8;h=h+1){FpgaWrite(c,1,f);*(U1*)((U1*)d+h)=FpgaRead(c,59);f=(U1)(f+1u);}}
 /// <summary>
 /// The A channel stores value+1, and FpgaReadDelayA subtracts 1. Bit 1 of register 31 selects A (0)
 /// or B (1), and bit 2 is pulsed 0-1-0 to latch the value.
 /// </summary>
-internal static unsafe void FpgaWriteDelayA(MOL.Module_FPGA*c,U1 d,U1 f){ery(c,49,d);ery(c,50,(U1)(f+1));erz(c,31,1,0);erz(c,31,2,0);erz(c,31,2,1);erz(c,31,2,0);}
+internal static unsafe void FpgaWriteDelayA(MOL.Module_FPGA*c,U1 d,U1 f){FpgaWrite(c,49,d);FpgaWrite(c,50,(U1)(f+1));FpgaWriteBit(c,31,1,0);FpgaWriteBit(c,31,2,0);FpgaWriteBit(c,31,2,1);FpgaWriteBit(c,31,2,0);}
 /// <summary>
 /// Returns the stored value minus one, to match the +1 applied by FpgaWriteDelayA.
 /// </summary>
-internal static unsafe U1 FpgaReadDelayA(MOL.Module_FPGA*c,U1 d){ery(c,49,d);erz(c,31,1,0);U1 f=(U1)(erw(c,58)-1u);return f;}
+internal static unsafe U1 FpgaReadDelayA(MOL.Module_FPGA*c,U1 d){FpgaWrite(c,49,d);FpgaWriteBit(c,31,1,0);U1 f=(U1)(FpgaRead(c,58)-1u);return f;}
 /// <summary>
 /// The B channel uses the opposite offset: it reads back plus one because it was written minus one.
 /// </summary>
-internal static unsafe U1 FpgaReadDelayB(MOL.Module_FPGA*c,U1 d){ery(c,49,d);erz(c,31,1,1);U1 f=(U1)(erw(c,58)+1u);return f;}
+internal static unsafe U1 FpgaReadDelayB(MOL.Module_FPGA*c,U1 d){FpgaWrite(c,49,d);FpgaWriteBit(c,31,1,1);U1 f=(U1)(FpgaRead(c,58)+1u);return f;}
 /// <summary>
 /// Stores value-1, so FpgaReadDelayB returns the original. Register 49 selects the entry, and
 /// register 31 bit 1 is set to pick channel B.
 /// </summary>
-internal static unsafe void FpgaWriteDelayB(MOL.Module_FPGA*c,U1 d,U1 f){ery(c,49,d);ery(c,50,(U1)(f-1));erz(c,31,1,1);erz(c,31,2,0);erz(c,31,2,1);erz(c,31,2,0);}
+internal static unsafe void FpgaWriteDelayB(MOL.Module_FPGA*c,U1 d,U1 f){FpgaWrite(c,49,d);FpgaWrite(c,50,(U1)(f-1));FpgaWriteBit(c,31,1,1);FpgaWriteBit(c,31,2,0);FpgaWriteBit(c,31,2,1);FpgaWriteBit(c,31,2,0);}
 internal static unsafe void LogDisable(MY_LOG*c){*(I4*)((U1*)c+12)=*(I4*)((U1*)c+12)|1;}
 internal static unsafe void LogEnable(MY_LOG*c){*(I4*)((U1*)c+12)=*(I4*)((U1*)c+12)&-2;}
 /// <summary>
 /// Reopens only if a file is already open. A closed log stays closed.
 /// </summary>
 internal static unsafe void LogReopen(MY_LOG*c){if(*(I4*)((U1*)c+16)!=0){fclose((_iobuf*)*(I4*)((U1*)c+16));LogOpen(c);}}
-internal static unsafe void LogOpen(MY_LOG*c,D*d){evh(c,d);LogOpen(c);}
+internal static unsafe void LogOpen(MY_LOG*c,D*d){LogSetFileName(c,d);LogOpen(c);}
 internal static unsafe void LogClose(MY_LOG*c){if(*(I4*)((U1*)c+16)!=0){fclose((_iobuf*)*(I4*)((U1*)c+16));*(I4*)((U1*)c+16)=0;}}
 /// <summary>
 /// The prefix stack holds at most 255 pointer entries. Pushing beyond that is ignored, and so is
@@ -517,24 +517,24 @@ internal static unsafe void SignatureDestroy(MOL.SIGNATURE*c){}
 /// and the rest to the short at +14. SignaturePack rebuilds the word with the same widths, so
 /// change both together.
 /// </summary>
-internal static unsafe void SignatureUnpack(MOL.SIGNATURE*c){U4 d=(U4)(*(I4*)((U1*)c+32));*(D*)((U1*)c+19)=(D)((I4)d&3);d=d>>2;if((d&1)!=0){*(D*)((U1*)c+18)=1;}else{*(D*)((U1*)c+18)=0;}d=d>>1;*(D*)((U1*)c+17)=(D)((I4)d&255);d=d>>8;*(D*)((U1*)c+16)=(D)((I4)d&255);d=d>>8;*(I2*)((U1*)c+14)=(I2)d;d=(U4)(*(I4*)((U1*)c+36));*(D*)((U1*)c+3)=0;*(D*)((U1*)c+2)=0;*(D*)((U1*)c+1)=0;*(D*)c=0;for(I4 f=0;f<8;f=f+1){*(D*)((U1*)c+5+f)=0;}if((d&1)!=0){*(D*)c=1;*(D*)((U1*)c+5)=1;}if((d&2)!=0){*(D*)((U1*)c+1)=1;*(D*)((U1*)c+6)=1;}if((d&4)!=0){*(D*)((U1*)c+2)=1;*(D*)((U1*)c+7)=1;}if((d&8)!=0){*(D*)((U1*)c+3)=1;}if((d&16)!=0){*(D*)((U1*)c+4)=1;}else{*(D*)((U1*)c+4)=0;}*(D*)((U1*)c+20)=(D)((d>>5)&63);*(MT*)((U1*)c+8)=(d&2048u)!=0;*(MT*)((U1*)c+9)=(d&4096u)!=0;*(MT*)((U1*)c+10)=(d&8192u)!=0;*(MT*)((U1*)c+11)=(d&16384u)!=0;*(MT*)((U1*)c+12)=(d&32768u)!=0;U4 h=cyk;switch(h){case 5632:*(D*)((U1*)c+28)=(D)((d&196608u)>>16);break;case 6144:*(D*)((U1*)c+23)=(D)((d&196608u)>>16);*(MT*)((U1*)c+22)=(d&262144u)!=0;*(D*)((U1*)c+24)=(D)((d&33030144u)>>19);*(D*)((U1*)c+25)=(D)((d&2113929216u)>>25);if(cyi>=2){*(D*)((U1*)c+26)=(D)(*(I4*)((U1*)c+40)&255);*(D*)((U1*)c+27)=(D)((*(I4*)((U1*)c+40)>>8)&255);}break;case 13057:*(D*)((U1*)c+21)=(D)((d&196608u)>>16);break;}}
+internal static unsafe void SignatureUnpack(MOL.SIGNATURE*c){U4 d=(U4)(*(I4*)((U1*)c+32));*(D*)((U1*)c+19)=(D)((I4)d&3);d=d>>2;if((d&1)!=0){*(D*)((U1*)c+18)=1;}else{*(D*)((U1*)c+18)=0;}d=d>>1;*(D*)((U1*)c+17)=(D)((I4)d&255);d=d>>8;*(D*)((U1*)c+16)=(D)((I4)d&255);d=d>>8;*(I2*)((U1*)c+14)=(I2)d;d=(U4)(*(I4*)((U1*)c+36));*(D*)((U1*)c+3)=0;*(D*)((U1*)c+2)=0;*(D*)((U1*)c+1)=0;*(D*)c=0;for(I4 f=0;f<8;f=f+1){*(D*)((U1*)c+5+f)=0;}if((d&1)!=0){*(D*)c=1;*(D*)((U1*)c+5)=1;}if((d&2)!=0){*(D*)((U1*)c+1)=1;*(D*)((U1*)c+6)=1;}if((d&4)!=0){*(D*)((U1*)c+2)=1;*(D*)((U1*)c+7)=1;}if((d&8)!=0){*(D*)((U1*)c+3)=1;}if((d&16)!=0){*(D*)((U1*)c+4)=1;}else{*(D*)((U1*)c+4)=0;}*(D*)((U1*)c+20)=(D)((d>>5)&63);*(MT*)((U1*)c+8)=(d&2048u)!=0;*(MT*)((U1*)c+9)=(d&4096u)!=0;*(MT*)((U1*)c+10)=(d&8192u)!=0;*(MT*)((U1*)c+11)=(d&16384u)!=0;*(MT*)((U1*)c+12)=(d&32768u)!=0;U4 h=signature_module_id;switch(h){case 5632:*(D*)((U1*)c+28)=(D)((d&196608u)>>16);break;case 6144:*(D*)((U1*)c+23)=(D)((d&196608u)>>16);*(MT*)((U1*)c+22)=(d&262144u)!=0;*(D*)((U1*)c+24)=(D)((d&33030144u)>>19);*(D*)((U1*)c+25)=(D)((d&2113929216u)>>25);if(signature_version>=2){*(D*)((U1*)c+26)=(D)(*(I4*)((U1*)c+40)&255);*(D*)((U1*)c+27)=(D)((*(I4*)((U1*)c+40)>>8)&255);}break;case 13057:*(D*)((U1*)c+21)=(D)((d&196608u)>>16);break;}}
 /// <summary>
 /// The short at +14 is masked to 13 bits before it goes into bits 19-31, so larger values lose
 /// their high bits. Example: 1000 is kept whole, 9000 comes back as 808.
 /// </summary>
-internal static unsafe void SignaturePack(MOL.SIGNATURE*c){*(I4*)((U1*)c+32)=0;*(I4*)((U1*)c+32)=*(I4*)((U1*)c+32)|(*(U2*)((U1*)c+14)&8191)<<19;*(I4*)((U1*)c+32)=*(I4*)((U1*)c+32)|(*(U1*)((U1*)c+16)&255)<<11;*(I4*)((U1*)c+32)=*(I4*)((U1*)c+32)|(*(U1*)((U1*)c+17)&255)<<3;if(*(U1*)((U1*)c+18)!=0){*(I4*)((U1*)c+32)=*(I4*)((U1*)c+32)|4;}*(I4*)((U1*)c+32)=*(I4*)((U1*)c+32)|*(U1*)((U1*)c+19)&3;*(I4*)((U1*)c+36)=0;if(*(U1*)c!=0||*(U1*)((U1*)c+5)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|1;}if(*(U1*)((U1*)c+1)!=0||*(U1*)((U1*)c+6)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|2;}if(*(U1*)((U1*)c+2)!=0||*(U1*)((U1*)c+7)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|4;}if(*(U1*)((U1*)c+3)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|8;}if(*(U1*)((U1*)c+4)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|16;}*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|(*(U1*)((U1*)c+20)&63)<<5;if(*(U1*)((U1*)c+8)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|2048;}if(*(U1*)((U1*)c+9)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|4096;}if(*(U1*)((U1*)c+10)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|8192;}if(*(U1*)((U1*)c+11)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|16384;}if(*(U1*)((U1*)c+12)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|32768;}U4 d=cyk;switch(d){case 5632:*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|(*(U1*)((U1*)c+28)&3)<<16;break;case 6144:*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|(*(U1*)((U1*)c+23)&3)<<16;I4 f;if(*(U1*)((U1*)c+22)!=0){f=1;}else{f=0;}*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|f<<18;*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|(*(U1*)((U1*)c+24)&63)<<19;*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|(*(U1*)((U1*)c+25)&63)<<25;if((cyi>=2)&&(*(I4*)((U1*)c+72)!=0)){*(I4*)((U1*)c+40)=0;*(I4*)((U1*)c+40)=(*(U1*)((U1*)c+26)&255);*(I4*)((U1*)c+40)=*(I4*)((U1*)c+40)|((*(U1*)((U1*)c+27)&255)<<8);}break;case 13057:*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|(*(U1*)((U1*)c+21)&3)<<16;break;}}
+internal static unsafe void SignaturePack(MOL.SIGNATURE*c){*(I4*)((U1*)c+32)=0;*(I4*)((U1*)c+32)=*(I4*)((U1*)c+32)|(*(U2*)((U1*)c+14)&8191)<<19;*(I4*)((U1*)c+32)=*(I4*)((U1*)c+32)|(*(U1*)((U1*)c+16)&255)<<11;*(I4*)((U1*)c+32)=*(I4*)((U1*)c+32)|(*(U1*)((U1*)c+17)&255)<<3;if(*(U1*)((U1*)c+18)!=0){*(I4*)((U1*)c+32)=*(I4*)((U1*)c+32)|4;}*(I4*)((U1*)c+32)=*(I4*)((U1*)c+32)|*(U1*)((U1*)c+19)&3;*(I4*)((U1*)c+36)=0;if(*(U1*)c!=0||*(U1*)((U1*)c+5)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|1;}if(*(U1*)((U1*)c+1)!=0||*(U1*)((U1*)c+6)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|2;}if(*(U1*)((U1*)c+2)!=0||*(U1*)((U1*)c+7)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|4;}if(*(U1*)((U1*)c+3)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|8;}if(*(U1*)((U1*)c+4)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|16;}*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|(*(U1*)((U1*)c+20)&63)<<5;if(*(U1*)((U1*)c+8)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|2048;}if(*(U1*)((U1*)c+9)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|4096;}if(*(U1*)((U1*)c+10)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|8192;}if(*(U1*)((U1*)c+11)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|16384;}if(*(U1*)((U1*)c+12)!=0){*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|32768;}U4 d=signature_module_id;switch(d){case 5632:*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|(*(U1*)((U1*)c+28)&3)<<16;break;case 6144:*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|(*(U1*)((U1*)c+23)&3)<<16;I4 f;if(*(U1*)((U1*)c+22)!=0){f=1;}else{f=0;}*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|f<<18;*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|(*(U1*)((U1*)c+24)&63)<<19;*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|(*(U1*)((U1*)c+25)&63)<<25;if((signature_version>=2)&&(*(I4*)((U1*)c+72)!=0)){*(I4*)((U1*)c+40)=0;*(I4*)((U1*)c+40)=(*(U1*)((U1*)c+26)&255);*(I4*)((U1*)c+40)=*(I4*)((U1*)c+40)|((*(U1*)((U1*)c+27)&255)<<8);}break;case 13057:*(I4*)((U1*)c+36)=*(I4*)((U1*)c+36)|(*(U1*)((U1*)c+21)&3)<<16;break;}}
 /// <summary>
 /// Reads the 8-byte form. Byte 2 holds the 2-bit field in bits 0-1 and the flags in bits 2-4. Its
-/// bits 5-6 hold the cyk-dependent field, and bit 7 is used only for 6144. Byte 4 sets the eight
-/// flags at +5..+12, bit 0 first.
+/// bits 5-6 hold a field that depends on the module id, and bit 7 is used only for 6144. Byte 4
+/// sets the eight flags at +5..+12, bit 0 first.
 /// </summary>
-internal static unsafe void SignatureReadBytes(MOL.SIGNATURE*c,U1*d){*(U1*)((U1*)c+16)=*(U1*)d;*(U1*)((U1*)c+17)=*(U1*)((U1*)d+1);U1 f=*(U1*)((U1*)d+2);*(D*)((U1*)c+19)=(D)(f&3);*(MT*)((U1*)c+18)=(f&4)!=0;*(MT*)((U1*)c+4)=(f&8)!=0;*(MT*)((U1*)c+3)=(f&16)!=0;*(U1*)((U1*)c+20)=*(U1*)((U1*)d+3);f=*(U1*)((U1*)d+4);for(I4 h=0;h<8;h=h+1){*(MT*)((U1*)c+5+h)=(f&1<<h)!=0;}U4 i=cyk;switch(i){case 5632:*(D*)((U1*)c+28)=(D)((*(U1*)((U1*)d+2)&96)>>5);break;case 6144:*(D*)((U1*)c+23)=(D)((*(U1*)((U1*)d+2)&96)>>5);*(MT*)((U1*)c+22)=(*(U1*)((U1*)d+2)&128)!=0;*(D*)((U1*)c+24)=(D)(*(U1*)((U1*)d+5)&63);*(D*)((U1*)c+25)=(D)(*(U1*)((U1*)d+6)&63);break;case 13057:*(D*)((U1*)c+21)=(D)((*(U1*)((U1*)d+2)&96)>>5);break;}}
+internal static unsafe void SignatureReadBytes(MOL.SIGNATURE*c,U1*d){*(U1*)((U1*)c+16)=*(U1*)d;*(U1*)((U1*)c+17)=*(U1*)((U1*)d+1);U1 f=*(U1*)((U1*)d+2);*(D*)((U1*)c+19)=(D)(f&3);*(MT*)((U1*)c+18)=(f&4)!=0;*(MT*)((U1*)c+4)=(f&8)!=0;*(MT*)((U1*)c+3)=(f&16)!=0;*(U1*)((U1*)c+20)=*(U1*)((U1*)d+3);f=*(U1*)((U1*)d+4);for(I4 h=0;h<8;h=h+1){*(MT*)((U1*)c+5+h)=(f&1<<h)!=0;}U4 i=signature_module_id;switch(i){case 5632:*(D*)((U1*)c+28)=(D)((*(U1*)((U1*)d+2)&96)>>5);break;case 6144:*(D*)((U1*)c+23)=(D)((*(U1*)((U1*)d+2)&96)>>5);*(MT*)((U1*)c+22)=(*(U1*)((U1*)d+2)&128)!=0;*(D*)((U1*)c+24)=(D)(*(U1*)((U1*)d+5)&63);*(D*)((U1*)c+25)=(D)(*(U1*)((U1*)d+6)&63);break;case 13057:*(D*)((U1*)c+21)=(D)((*(U1*)((U1*)d+2)&96)>>5);break;}}
 internal static unsafe void SignatureReadExtra(MOL.SIGNATURE*c,U1*d){*(U1*)((U1*)c+26)=*(U1*)d;*(U1*)((U1*)c+27)=*(U1*)((U1*)d+1);}
 /// <summary>
 /// Mirror of SignatureReadBytes. Byte 4 is cleared and rebuilt, byte 7 is always written as 0, and
-/// bytes 5-6 are zeroed for any cyk not listed.
+/// bytes 5-6 are zeroed for any module id not listed.
 /// </summary>
-internal static unsafe void SignatureWriteBytes(MOL.SIGNATURE*c,U1*d){*(U1*)d=*(U1*)((U1*)c+16);*(U1*)((U1*)d+1)=*(U1*)((U1*)c+17);*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)c+19)&3);if(*(U1*)((U1*)c+18)!=0){*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)d+2)|4);}if(*(U1*)((U1*)c+4)!=0){*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)d+2)|8);}if(*(U1*)((U1*)c+3)!=0){*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)d+2)|16);}*(U1*)((U1*)d+3)=*(U1*)((U1*)c+20);*(D*)((U1*)d+4)=0;for(I4 f=0;f<8;f=f+1){if(*(U1*)((U1*)c+5+f)!=0){*(D*)((U1*)d+4)=(D)(*(U1*)((U1*)d+4)|1<<f);}}U4 h=cyk;switch(h){case 5632:*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)d+2)|(*(U1*)((U1*)c+28)&3)<<5);break;case 6144:*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)d+2)|(*(U1*)((U1*)c+23)&3)<<5);if(*(U1*)((U1*)c+22)!=0){*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)d+2)|128);}*(D*)((U1*)d+5)=(D)(*(U1*)((U1*)c+24)&63);*(D*)((U1*)d+6)=(D)(*(U1*)((U1*)c+25)&63);break;case 13057:*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)d+2)|(*(U1*)((U1*)c+21)&3)<<5);break;default:*(D*)((U1*)d+6)=0;*(D*)((U1*)d+5)=0;break;}*(D*)((U1*)d+7)=0;}
+internal static unsafe void SignatureWriteBytes(MOL.SIGNATURE*c,U1*d){*(U1*)d=*(U1*)((U1*)c+16);*(U1*)((U1*)d+1)=*(U1*)((U1*)c+17);*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)c+19)&3);if(*(U1*)((U1*)c+18)!=0){*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)d+2)|4);}if(*(U1*)((U1*)c+4)!=0){*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)d+2)|8);}if(*(U1*)((U1*)c+3)!=0){*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)d+2)|16);}*(U1*)((U1*)d+3)=*(U1*)((U1*)c+20);*(D*)((U1*)d+4)=0;for(I4 f=0;f<8;f=f+1){if(*(U1*)((U1*)c+5+f)!=0){*(D*)((U1*)d+4)=(D)(*(U1*)((U1*)d+4)|1<<f);}}U4 h=signature_module_id;switch(h){case 5632:*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)d+2)|(*(U1*)((U1*)c+28)&3)<<5);break;case 6144:*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)d+2)|(*(U1*)((U1*)c+23)&3)<<5);if(*(U1*)((U1*)c+22)!=0){*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)d+2)|128);}*(D*)((U1*)d+5)=(D)(*(U1*)((U1*)c+24)&63);*(D*)((U1*)d+6)=(D)(*(U1*)((U1*)c+25)&63);break;case 13057:*(D*)((U1*)d+2)=(D)(*(U1*)((U1*)d+2)|(*(U1*)((U1*)c+21)&3)<<5);break;default:*(D*)((U1*)d+6)=0;*(D*)((U1*)d+5)=0;break;}*(D*)((U1*)d+7)=0;}
 /// <summary>
 /// Fills the 32-byte extra block: the two stored bytes first, then 30 zero bytes. The caller must
 /// supply at least 32 bytes.
@@ -544,7 +544,7 @@ internal static unsafe void SignatureManagerClear(MOL.SIGNATURE_MANAGER*c){if(*(
 internal static unsafe void*SignatureDelete(MOL.SIGNATURE*c,U4 d){SignatureDestroy(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
 internal static unsafe void SignatureManagerSetModified(MOL.SIGNATURE_MANAGER*c,bool d){*(MT*)((U1*)c+20)=d;}
 internal static unsafe void SynLoad(MOL.SYN.SYN_100*c,D*x){}
-internal static unsafe void SynClrReset(MOL.SYN.SYN_CLR*c){exu((MOL.SYN.SYN_100*)c,false);}
+internal static unsafe void SynClrReset(MOL.SYN.SYN_CLR*c){SynSetReset((MOL.SYN.SYN_100*)c,false);}
 internal static unsafe void SynSet(MOL.SYN.SYN_100*c,U4 d){}
 /// <summary>
 /// Empty body: the call has no effect on the device.
@@ -555,23 +555,23 @@ internal static unsafe void SynClear(MOL.SYN.SYN_100*c){}
 internal static unsafe void SynSet(MOL.SYN.SYN_100*c){}
 internal static unsafe void SynUpdate(MOL.SYN.SYN_100*c){}
 internal static unsafe U4 SynRead(MOL.SYN.SYN_100*c,U4 d){U4 f=0;return f;}
-internal static unsafe void SynWriteA(MOL.SYN.SYN_100*c,U4 d){exq(c,d);SynLatch(c);}
+internal static unsafe void SynWriteA(MOL.SYN.SYN_100*c,U4 d){SynSetDataA(c,d);SynLatch(c);}
 /// <summary>
 /// Pulses three lines in a fixed order and pulses the middle one again at the end. Keep the order.
 /// </summary>
-internal static unsafe void SynLatch(MOL.SYN.SYN_100*c){exu(c,true);exu(c,false);exv(c,true);exv(c,false);exx(c,true);exx(c,false);exv(c,true);exv(c,false);}
+internal static unsafe void SynLatch(MOL.SYN.SYN_100*c){SynSetReset(c,true);SynSetReset(c,false);exv(c,true);exv(c,false);exx(c,true);exx(c,false);exv(c,true);exv(c,false);}
 /// <summary>
 /// The data goes out between the first two pulses and the last two pulses.
 /// </summary>
-internal static unsafe void SynWriteB(MOL.SYN.SYN_100*c,U4 d){exu(c,true);exu(c,false);exv(c,true);exv(c,false);exr(c,d);exx(c,true);exx(c,false);exv(c,true);exv(c,false);}
-internal static unsafe void SynWriteC(MOL.SYN.SYN_100*c,U4 d){exs(c,d);SynLatch(c);}
+internal static unsafe void SynWriteB(MOL.SYN.SYN_100*c,U4 d){SynSetReset(c,true);SynSetReset(c,false);exv(c,true);exv(c,false);SynSetDataB(c,d);exx(c,true);exx(c,false);exv(c,true);exv(c,false);}
+internal static unsafe void SynWriteC(MOL.SYN.SYN_100*c,U4 d){SynSetDataC(c,d);SynLatch(c);}
 /// <summary>
 /// Like SynWriteB, but without the final pulse.
 /// </summary>
-internal static unsafe void SynWriteD(MOL.SYN.SYN_100*c,U4 d){exu(c,true);exu(c,false);exv(c,true);exv(c,false);ext(c,d);exx(c,true);exx(c,false);}
+internal static unsafe void SynWriteD(MOL.SYN.SYN_100*c,U4 d){SynSetReset(c,true);SynSetReset(c,false);exv(c,true);exv(c,false);SynSetDataD(c,d);exx(c,true);exx(c,false);}
 internal static unsafe USB.PORT_IO*PortIoConstruct(USB.PORT_IO*c){*(I4*)c=255;*(I4*)((U1*)c+4)=0;return c;}
 internal static unsafe void Uidc2Destroy(USB.UIDC2*c){}
-internal static unsafe void Uidc2SetLog(USB.UIDC2*c,_iobuf*d){eik((USB.USB_IDC*)c,d);}
+internal static unsafe void Uidc2SetLog(USB.UIDC2*c,_iobuf*d){UsbIdcSetLog((USB.USB_IDC*)c,d);}
 internal static unsafe void Uidc2Write(USB.UIDC2*c,U1*d){UsbxWriteBlock((USB.USBX*)c,d);}
 /// <summary>
 /// Port records are 8 bytes each from +492: the direction word first, then the value word at +4.
@@ -604,7 +604,7 @@ internal static unsafe void PageManagerSetMemorySize(MOL.uPage_Manager*c,U4 d){*
 /// Page size is memory divided by page count, minus 16. Example: 65536 bytes over 4 pages gives
 /// 16368. A count of 0 divides by zero.
 /// </summary>
-internal static unsafe void PageManagerSetPageCount(MOL.uPage_Manager*c,U4 d){*(I4*)((U1*)c+768)=(I4)d;*(I2*)((U1*)c+4)=(I2)d;*(I4*)((U1*)c+752)=(I4)((U4)(*(I4*)((U1*)c+748))/(U4)(*(I4*)((U1*)c+768)))-16;ezq(c,(I4)d-1);}
+internal static unsafe void PageManagerSetPageCount(MOL.uPage_Manager*c,U4 d){*(I4*)((U1*)c+768)=(I4)d;*(I2*)((U1*)c+4)=(I2)d;*(I4*)((U1*)c+752)=(I4)((U4)(*(I4*)((U1*)c+748))/(U4)(*(I4*)((U1*)c+768)))-16;PageManagerSelectPage(c,(I4)d-1);}
 internal static unsafe U4 PageManagerGetPageCount(MOL.uPage_Manager*c){U4 d=(U4)(*(I4*)((U1*)c+768));return d;}
 internal static unsafe I2 PageManagerGetPages(MOL.uPage_Manager*c){I2 d=*(I2*)((U1*)c+4);return d;}
 /// <summary>
@@ -615,15 +615,15 @@ internal static unsafe void PageManagerStopPage(MOL.uPage_Manager*c){UserPageSto
 internal static unsafe void PageManagerStoreWaveform(MOL.uPage_Manager*c,MOL.WF*d){WfAssign((MOL.WF*)(*(I4*)((U1*)c+744)+*(I2*)((U1*)c+772)*132),d);}
 internal static unsafe void PageManagerLoadWaveform(MOL.uPage_Manager*c,MOL.WF*d){WfAssign(d,(MOL.WF*)(*(I4*)((U1*)c+744)+*(I2*)((U1*)c+772)*132));}
 internal static unsafe void PageManagerSetRam(MOL.uPage_Manager*c,I2 d){*(I2*)((U1*)c+756)=d;UserPageSetRam((MOL.User_Page*)(*(I4*)((U1*)c+16)+*(I2*)((U1*)c+772)*724),d);}
-internal static unsafe void PageManagerWrite(MOL.uPage_Manager*c,U4 d){fbg((MOL.User_Page*)(*(I4*)((U1*)c+16)+*(I2*)((U1*)c+772)*724),d,(U4*)((U1*)c+776));}
-internal static unsafe void PageManagerFinish(MOL.uPage_Manager*c){fbi((MOL.User_Page*)(*(I4*)((U1*)c+16)+*(I2*)((U1*)c+772)*724));}
+internal static unsafe void PageManagerWrite(MOL.uPage_Manager*c,U4 d){UserPagePutWord((MOL.User_Page*)(*(I4*)((U1*)c+16)+*(I2*)((U1*)c+772)*724),d,(U4*)((U1*)c+776));}
+internal static unsafe void PageManagerFinish(MOL.uPage_Manager*c){UserPageFinish((MOL.User_Page*)(*(I4*)((U1*)c+16)+*(I2*)((U1*)c+772)*724));}
 internal static unsafe void PageManagerSetPageFlag(MOL.uPage_Manager*c,bool d){UserPageSetFlag((MOL.User_Page*)(*(I4*)((U1*)c+16)+*(I2*)((U1*)c+772)*724),d);}
-internal static unsafe void PageManagerRestore(MOL.uPage_Manager*c){fan(c,(U4)(*(I4*)((U1*)c+780)),(U4)(*(I4*)((U1*)c+784)));}
+internal static unsafe void PageManagerRestore(MOL.uPage_Manager*c){PageManagerConfigure(c,(U4)(*(I4*)((U1*)c+780)),(U4)(*(I4*)((U1*)c+784)));}
 internal static unsafe void PageManagerClearCounters(MOL.uPage_Manager*c){*(I4*)((U1*)c+760)=0;*(I4*)((U1*)c+764)=0;}
 internal static unsafe U4 PageManagerGetPageSize(MOL.uPage_Manager*c){U4 d=(U4)(*(I4*)((U1*)c+752));return d;}
 internal static unsafe void PageManagerSetPageSize(MOL.uPage_Manager*c,U4 d){*(I4*)((U1*)c+752)=(I4)d;}
 internal static unsafe void PageManagerStopUserPage(MOL.uPage_Manager*c){UserPageStop((MOL.User_Page*)((U1*)c+20));}
-internal static unsafe void PageManagerSend(MOL.uPage_Manager*c,TP*d,U4 f,U4 h){fbm((MOL.User_Page*)((U1*)c+20),d,f,(U4*)((U1*)c+776),h);}
+internal static unsafe void PageManagerSend(MOL.uPage_Manager*c,TP*d,U4 f,U4 h){UserPageSend((MOL.User_Page*)((U1*)c+20),d,f,(U4*)((U1*)c+776),h);}
 internal static unsafe void PageManagerSetUserRam(MOL.uPage_Manager*c,I2 d){*(I2*)((U1*)c+756)=d;UserPageSetRam((MOL.User_Page*)((U1*)c+20),d);}
 internal static unsafe void PageManagerWriteHeader(MOL.uPage_Manager*c,TP*d){UserPageWriteHeader((MOL.User_Page*)((U1*)c+20),d,0,0,0u);}
 internal static unsafe void UserPageFreeBuffer(MOL.User_Page*c){if(*(I4*)((U1*)c+164)!=0){delete((void*)*(I4*)((U1*)c+164));}*(I4*)((U1*)c+164)=0;}
@@ -634,7 +634,7 @@ internal static unsafe void UserPageClear(MOL.User_Page*c){*(I2*)((U1*)c+144)=0;
 /// <summary>
 /// A page in state 2 is finished first. Then the buffer is freed and every field reset.
 /// </summary>
-internal static unsafe void UserPageReset(MOL.User_Page*c){if(*(I2*)((U1*)c+136)==2){fbi(c);}if(*(I4*)((U1*)c+164)!=0){delete((void*)*(I4*)((U1*)c+164));}UserPageClear(c);}
+internal static unsafe void UserPageReset(MOL.User_Page*c){if(*(I2*)((U1*)c+136)==2){UserPageFinish(c);}if(*(I4*)((U1*)c+164)!=0){delete((void*)*(I4*)((U1*)c+164));}UserPageClear(c);}
 internal static unsafe void UserPageSetFlag(MOL.User_Page*c,bool d){if(d){*(I4*)((U1*)c+140)=*(I4*)((U1*)c+140)|1;}else{*(I4*)((U1*)c+140)=*(I4*)((U1*)c+140)&-2;}}
 internal static unsafe bool UserPageIsActive(MOL.User_Page*c){bool d;if(*(I2*)((U1*)c+136)!=0){d=true;}else{d=false;}return d;}
 internal static unsafe void UserPageSetRam(MOL.User_Page*c,I2 d){*(I2*)((U1*)c+172)=d;SramPortSelect((MOL.SRAM_PORT*)c,(U4)(*(I2*)((U1*)c+172)));}
@@ -642,7 +642,7 @@ internal static unsafe void UserPageSetRam(MOL.User_Page*c,I2 d){*(I2*)((U1*)c+1
 /// Stopping a page that is already at state 0 does nothing. Otherwise it finishes and ends in state
 /// 1.
 /// </summary>
-internal static unsafe void UserPageStop(MOL.User_Page*c){if(*(I2*)((U1*)c+136)==0){}else{fbi(c);*(I2*)((U1*)c+148)=0;*(I4*)((U1*)c+152)=0;*(I4*)((U1*)c+156)=0;*(I2*)((U1*)c+136)=1;}}
+internal static unsafe void UserPageStop(MOL.User_Page*c){if(*(I2*)((U1*)c+136)==0){}else{UserPageFinish(c);*(I2*)((U1*)c+148)=0;*(I4*)((U1*)c+152)=0;*(I4*)((U1*)c+156)=0;*(I2*)((U1*)c+136)=1;}}
 /// <summary>
 /// The header is a 0xFF marker byte, f, h, then the low 24 bits of i with the high byte first.
 /// Example: i=0x123456 writes 12 34 56, and bits above 23 are dropped.
@@ -653,7 +653,7 @@ internal static unsafe void WfStyleDestroy(MOL.WF_style*c){WfStyleFree(c);}
 internal static unsafe void WfStyleFree(MOL.WF_style*c){if(*(I4*)((U1*)c+16)!=0){delete((void*)*(I4*)((U1*)c+16));}if(*(I4*)((U1*)c+12)!=0){delete((void*)*(I4*)((U1*)c+12));}if(*(I4*)((U1*)c+20)!=0){delete((void*)*(I4*)((U1*)c+20));}WfStyleClear(c);}
 internal static unsafe void WfStyleClear(MOL.WF_style*c){*(I4*)((U1*)c+16)=0;*(I4*)c=0;*(I4*)((U1*)c+12)=0;*(I4*)((U1*)c+20)=0;*(I4*)((U1*)c+4)=0;*(I4*)((U1*)c+8)=0;}
 internal static unsafe MOL.DSP_Filter*DspFilterConstruct(MOL.DSP_Filter*c){*(I4*)c=0;*(I4*)((U1*)c+4)=0;return c;}
-internal static unsafe MOL.DSP_Filter*DspFilterConstruct(MOL.DSP_Filter*c,I4 d){*(I4*)c=0;*(I4*)((U1*)c+4)=0;fbu(c,d);return c;}
+internal static unsafe MOL.DSP_Filter*DspFilterConstruct(MOL.DSP_Filter*c,I4 d){*(I4*)c=0;*(I4*)((U1*)c+4)=0;DspFilterSetLength(c,d);return c;}
 internal static unsafe void*JeffPnsDelete(JEFF_pns*c,U4 d){JeffPnsDestroy(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
 internal static unsafe void*WfStyleDelete(MOL.WF_style*c,U4 d){WfStyleDestroy(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
 /// <summary>
@@ -693,11 +693,11 @@ internal static unsafe R8 WaveformRaisedCosine(MOL.WAVEFORM*c,U4 d){R8 f=d;f=1+c
 /// 1, a rectangular window. A length of 0 gives NaN or infinity.
 /// </summary>
 internal static unsafe R8 WaveformWindow(MOL.WAVEFORM*c,U4 d){R8 f;U4 h=(U4)(*(I4*)((U1*)c+68));switch(h){case 1:f=0.42-0.5*cos(6.2831852*d/(U4)(*(I4*)((U1*)c+72)))+0.08*cos(12.5663704*d/(U4)(*(I4*)((U1*)c+72)));break;case 2:f=0.5-0.5*cos(6.2831852*d/(U4)(*(I4*)((U1*)c+72)));break;case 3:f=0.54-0.46*cos(6.2831852*d/(U4)(*(I4*)((U1*)c+72)));break;default:f=1;break;}return f;}
-internal static unsafe R8 WaveformWindowed(MOL.WAVEFORM*c,U4 d,U4 f){R8 h=WaveformWindow(c,d)*fdg(c,d,f);return h;}
+internal static unsafe R8 WaveformWindowed(MOL.WAVEFORM*c,U4 d,U4 f){R8 h=WaveformWindow(c,d)*WaveformSample(c,d,f);return h;}
 /// <summary>
 /// Limits the sample to 12 bits and then applies the mask at +504.
 /// </summary>
-internal static unsafe U4 WaveformMasked(MOL.WAVEFORM*c,U4 d,U4 f){U4 h=fdi(c,d,f)&4095&(U4)(*(I4*)((U1*)c+504));return h;}
+internal static unsafe U4 WaveformMasked(MOL.WAVEFORM*c,U4 d,U4 f){U4 h=WaveformSampleCode(c,d,f)&4095&(U4)(*(I4*)((U1*)c+504));return h;}
 /// <summary>
 /// Spreads the low four bits of d into separate nibbles in reverse order: bit 3 goes to nibble 0
 /// and bit 0 to nibble 3. The result is then shifted left by f.
@@ -712,15 +712,15 @@ internal static unsafe U4 WaveformExtra(MOL.WAVEFORM*c,U4 d){U4 f=0;return f;}
 /// Sets bit 0 of +8 and clears the two other words.
 /// </summary>
 internal static unsafe MOL.USER_DATA*UserDataConstruct(MOL.USER_DATA*c){*(I4*)((U1*)c+4)=0;*(I4*)((U1*)c+8)=*(I4*)((U1*)c+8)|1;*(I4*)c=0;return c;}
-internal static unsafe MOL.WF_Manager*WfManagerConstruct(MOL.WF_Manager*c,D*d){fes((MOL.WF*)c);fee(c,d);return c;}
+internal static unsafe MOL.WF_Manager*WfManagerConstruct(MOL.WF_Manager*c,D*d){WfConstruct((MOL.WF*)c);WfManagerInit(c,d);return c;}
 internal static unsafe void WfManagerDestroy(MOL.WF_Manager*c){WfManagerFree(c);string_delete((D**)((U1*)c+148));string_delete((D**)((U1*)c+132));}
 /// <summary>
 /// Each of the count (+136) entries, 132 bytes each, is destroyed before the array itself is freed.
 /// </summary>
 internal static unsafe void WfManagerFree(MOL.WF_Manager*c){if(*(I4*)((U1*)c+144)!=0){for(I4 d=0;d<*(I4*)((U1*)c+136);d=d+1){WfDestroy((MOL.WF*)(*(I4*)((U1*)c+144)+d*132));}delete((void*)*(I4*)((U1*)c+144));*(I4*)((U1*)c+144)=0;}string_delete((D**)((U1*)c+152));}
 internal static unsafe void WfManagerSetPath(MOL.WF_Manager*c,D*d){string_delete((D**)((U1*)c+148));strasgn((D**)((U1*)c+148),d);}
-internal static unsafe MOL.WF*WfAssign(MOL.WF*c,MOL.WF*d){fen((MOL.Waveform.WFU*)c,(MOL.Waveform.WFU*)d);*(I4*)((U1*)c+80)=*(I4*)((U1*)d+80);*(I4*)((U1*)c+84)=*(I4*)((U1*)d+84);*(I4*)((U1*)c+88)=*(I4*)((U1*)d+88);*(I4*)((U1*)c+92)=*(I4*)((U1*)d+92);*(I4*)((U1*)c+96)=*(I4*)((U1*)d+96);*(I4*)((U1*)c+100)=*(I4*)((U1*)d+100);*(I4*)((U1*)c+104)=*(I4*)((U1*)d+104);*(I4*)((U1*)c+108)=*(I4*)((U1*)d+108);*(I4*)((U1*)c+112)=*(I4*)((U1*)d+112);*(I4*)((U1*)c+116)=*(I4*)((U1*)d+116);*(I4*)((U1*)c+120)=*(I4*)((U1*)d+120);*(I4*)((U1*)c+124)=*(I4*)((U1*)d+124);*(U1*)((U1*)c+128)=*(U1*)((U1*)d+128);MOL.WF*f=c;return f;}
-internal static unsafe void WfManagerInitAll(MOL.WF_Manager*c){for(I4 d=0;d<*(I4*)((U1*)c+136);d=d+1){fec((MOL.WF*)(*(I4*)((U1*)c+144)+d*132));}}
+internal static unsafe MOL.WF*WfAssign(MOL.WF*c,MOL.WF*d){WfuAssign((MOL.Waveform.WFU*)c,(MOL.Waveform.WFU*)d);*(I4*)((U1*)c+80)=*(I4*)((U1*)d+80);*(I4*)((U1*)c+84)=*(I4*)((U1*)d+84);*(I4*)((U1*)c+88)=*(I4*)((U1*)d+88);*(I4*)((U1*)c+92)=*(I4*)((U1*)d+92);*(I4*)((U1*)c+96)=*(I4*)((U1*)d+96);*(I4*)((U1*)c+100)=*(I4*)((U1*)d+100);*(I4*)((U1*)c+104)=*(I4*)((U1*)d+104);*(I4*)((U1*)c+108)=*(I4*)((U1*)d+108);*(I4*)((U1*)c+112)=*(I4*)((U1*)d+112);*(I4*)((U1*)c+116)=*(I4*)((U1*)d+116);*(I4*)((U1*)c+120)=*(I4*)((U1*)d+120);*(I4*)((U1*)c+124)=*(I4*)((U1*)d+124);*(U1*)((U1*)c+128)=*(U1*)((U1*)d+128);MOL.WF*f=c;return f;}
+internal static unsafe void WfManagerInitAll(MOL.WF_Manager*c){for(I4 d=0;d<*(I4*)((U1*)c+136);d=d+1){WfClear((MOL.WF*)(*(I4*)((U1*)c+144)+d*132));}}
 /// <summary>
 /// The count at +4 starts at 8 and the flag byte at +8 starts set.
 /// </summary>
@@ -759,14 +759,14 @@ internal static unsafe U1 WmClrCodeToGain(MOL.WM.WM_CLR*c,U1 d){U1 f=default(U1)
 /// Inverse of WmClrCodeToGain. A gain not in the table falls back to code 2.
 /// </summary>
 internal static unsafe U1 WmClrGainToCode(MOL.WM.WM_CLR*c,U1 d){U1 f;I4 h=d;h=h-3;switch(h){case 0:f=0;break;case 3:f=1;break;case 6:f=2;break;case 9:f=3;break;default:f=2;break;}return f;}
-internal static unsafe void WmClrLatch(MOL.WM.WM_CLR*c){ffy(c,true);ffy(c,false);WmClrUpdate(c);}
+internal static unsafe void WmClrLatch(MOL.WM.WM_CLR*c){WmClrSetLatch(c,true);WmClrSetLatch(c,false);WmClrUpdate(c);}
 /// <summary>
 /// Busy-waits and never sleeps. The unsigned difference still works when TickCount wraps, and x=0
 /// returns at once.
 /// </summary>
 internal static void my_delay(U4 x){U4 c=(U4)System.Environment.TickCount;if(0<x){while((U4)(System.Environment.TickCount-(I4)c)<x){}}}
-internal static U4 cyk;
-internal static I4 cyi;
+internal static U4 signature_module_id;
+internal static I4 signature_version;
 internal static I4 debugdump_level;
 public static extern unsafe _iobuf*MY_LOG_fopen(D*p0);
 public static extern unsafe I4 fprintf(_iobuf*p0,D*p1);
@@ -774,64 +774,63 @@ public static extern unsafe I4 fprintf(_iobuf*p0,D*p1,U4 p2);
 public static extern unsafe I4 fprintf(_iobuf*p0,D*p1,I4 p2);
 public static extern unsafe I4 fprintf(_iobuf*p0,D*p1,D*p2);
 public static extern unsafe I4 fprintf(_iobuf*p0,D*p1,R8 p2);
-internal static unsafe void dyw(std._Iterator_base*c,std._Iterator_base*d){*(I4*)c=*(I4*)d;}
-internal static unsafe void dyx(std._Iterator_base*c){*(I4*)c=0;*(I4*)((U1*)c+4)=0;}
-internal static unsafe void dzr(MOL.FW_ASIC*c,U4 d,U4 f){}
-internal static unsafe void edh(Clock_Module*c,U4 d,R8 f){*(R8*)((U1*)c+400+(I4)(d*8u))=f;}
-internal static unsafe void edo(USB.USB_IDC*c,USB.USB_IDC*d){*(I4*)((U1*)c+4)=*(I4*)((U1*)d+4);}
-internal static unsafe void eec(MOL.DSM.DSM301*c){}
-internal static unsafe void eez(MOL.DDS*c,U4 d){}
-internal static unsafe USB.USB_IDC*eig(USB.USB_IDC*c){*(I4*)((U1*)c+4)=0;*(I4*)((U1*)c+264)=0;*(I4*)((U1*)c+268)=0;*(I4*)((U1*)c+372)=0;return c;}
-internal static unsafe void eik(USB.USB_IDC*c,_iobuf*d){*(I4*)((U1*)c+264)=(I4)d;}
+internal static unsafe void IteratorBaseAdopt(std._Iterator_base*c,std._Iterator_base*d){*(I4*)c=*(I4*)d;}
+internal static unsafe void IteratorBaseDestroy(std._Iterator_base*c){*(I4*)c=0;*(I4*)((U1*)c+4)=0;}
+internal static unsafe void FwAsicSend(MOL.FW_ASIC*c,U4 d,U4 f){}
+internal static unsafe void ClockSetParameter(Clock_Module*c,U4 d,R8 f){*(R8*)((U1*)c+400+(I4)(d*8u))=f;}
+internal static unsafe void UsbIdcAttach(USB.USB_IDC*c,USB.USB_IDC*d){*(I4*)((U1*)c+4)=*(I4*)((U1*)d+4);}
+internal static unsafe void Dsm301Destroy(MOL.DSM.DSM301*c){}
+internal static unsafe void DdsReset(MOL.DDS*c,U4 d){}
+internal static unsafe USB.USB_IDC*UsbIdcConstruct(USB.USB_IDC*c){*(I4*)((U1*)c+4)=0;*(I4*)((U1*)c+264)=0;*(I4*)((U1*)c+268)=0;*(I4*)((U1*)c+372)=0;return c;}
+internal static unsafe void UsbIdcSetLog(USB.USB_IDC*c,_iobuf*d){*(I4*)((U1*)c+264)=(I4)d;}
 internal static unsafe void eim(USB.USB_IDC*c,U4 d,I4 f,I4 h){}
 internal static unsafe void eip(USB.USB_IDC*c,U4 d,U4 f){}
 internal static unsafe void eis(USB.USB_IDC*c){}
-internal static unsafe void ejj(USB.USBX*c,U4 d,U4*f,I4 h){}
-internal static unsafe U4 enu(MOL.Module*c){U4 d=0;return d;}
-internal static unsafe U1 erw(MOL.Module_FPGA*c,U1 d){U1 f=0;return f;}
-internal static unsafe void ery(MOL.Module_FPGA*c,U1 d,U1 f){FpgaSetShadow(c,d,f);FpgaUpdate(c);}
-internal static unsafe void erz(MOL.Module_FPGA*c,U1 d,U1 f,U1 h){U1 i=FpgaGetShadow(c,d);if(h!=0){i=(U1)(i|(1u<<f));}else{i=(U1)(i&~(1u<<f));}ery(c,d,i);}
-internal static unsafe void esi(MOL.Module_FPGA*c,U1 bank,U1 register,U1 value){}
-internal static unsafe U1 esj(MOL.Module_FPGA*c,U1 bank,U1 register){U1 d=0;return d;}
-internal static unsafe void evh(MY_LOG*c,D*d){string_delete((D**)c);strasgn((D**)c,d);}
-internal static unsafe void exq(MOL.SYN.SYN_100*c,U4 d){SynSet(c,0u,d);}
-internal static unsafe void exr(MOL.SYN.SYN_100*c,U4 d){SynSet(c,1u,d);}
-internal static unsafe void exs(MOL.SYN.SYN_100*c,U4 d){SynSet(c,2u,d);}
-internal static unsafe void ext(MOL.SYN.SYN_100*c,U4 d){SynSet(c,3u,d);}
-internal static unsafe void exu(MOL.SYN.SYN_100*c,bool d){SynSet(c,4u,(U4)(d?1:0));}
+internal static unsafe void UsbxReadBlock(USB.USBX*c,U4 d,U4*f,I4 h){}
+internal static unsafe U4 ModuleGetStatus(MOL.Module*c){U4 d=0;return d;}
+internal static unsafe U1 FpgaRead(MOL.Module_FPGA*c,U1 d){U1 f=0;return f;}
+internal static unsafe void FpgaWrite(MOL.Module_FPGA*c,U1 d,U1 f){FpgaSetShadow(c,d,f);FpgaUpdate(c);}
+internal static unsafe void FpgaWriteBit(MOL.Module_FPGA*c,U1 d,U1 f,U1 h){U1 i=FpgaGetShadow(c,d);if(h!=0){i=(U1)(i|(1u<<f));}else{i=(U1)(i&~(1u<<f));}FpgaWrite(c,d,i);}
+internal static unsafe void FpgaWriteBank(MOL.Module_FPGA*c,U1 bank,U1 register,U1 value){}
+internal static unsafe U1 FpgaReadBank(MOL.Module_FPGA*c,U1 bank,U1 register){U1 d=0;return d;}
+internal static unsafe void LogSetFileName(MY_LOG*c,D*d){string_delete((D**)c);strasgn((D**)c,d);}
+internal static unsafe void SynSetDataA(MOL.SYN.SYN_100*c,U4 d){SynSet(c,0u,d);}
+internal static unsafe void SynSetDataB(MOL.SYN.SYN_100*c,U4 d){SynSet(c,1u,d);}
+internal static unsafe void SynSetDataC(MOL.SYN.SYN_100*c,U4 d){SynSet(c,2u,d);}
+internal static unsafe void SynSetDataD(MOL.SYN.SYN_100*c,U4 d){SynSet(c,3u,d);}
+internal static unsafe void SynSetReset(MOL.SYN.SYN_100*c,bool d){SynSet(c,4u,(U4)(d?1:0));}
 internal static unsafe void exv(MOL.SYN.SYN_100*c,bool d){SynSet(c,5u,(U4)(d?1:0));}
 internal static unsafe void exx(MOL.SYN.SYN_100*c,bool d){SynSet(c,6u,(U4)(d?1:0));}
 /// <summary>
 /// Makes page d the current one.
 /// </summary>
-internal static unsafe void ezq(MOL.uPage_Manager*c,I4 d){*(I2*)((U1*)c+772)=(I2)d;}
+internal static unsafe void PageManagerSelectPage(MOL.uPage_Manager*c,I4 d){*(I2*)((U1*)c+772)=(I2)d;}
 /// <summary>
 /// Restores the memory size d and the page count f.
 /// </summary>
-internal static unsafe void fan(MOL.uPage_Manager*c,U4 d,U4 f){PageManagerSetMemorySize(c,d);PageManagerSetPageCount(c,f);}
+internal static unsafe void PageManagerConfigure(MOL.uPage_Manager*c,U4 d,U4 f){PageManagerSetMemorySize(c,d);PageManagerSetPageCount(c,f);}
 /// <summary>
 /// Puts one word into the page buffer at the write pointer (+12), counts it in +8 and in *f, and leaves the page in state 2.
 /// </summary>
-internal static unsafe void fbg(MOL.User_Page*c,U4 d,U4*f){*(U4*)*(I4*)((U1*)c+12)=d;*(I4*)((U1*)c+12)=*(I4*)((U1*)c+12)+4;*(I4*)((U1*)c+8)=*(I4*)((U1*)c+8)+4;*f=*f+1;*(I2*)((U1*)c+136)=2;}
-internal static unsafe void fbi(MOL.User_Page*c){}
-internal static unsafe void fbm(MOL.User_Page*c,TP*d,U4 f,U4*h,U4 i){UserPageWriteHeader(c,d,(U1)f,(U1)i,*h);}
+internal static unsafe void UserPagePutWord(MOL.User_Page*c,U4 d,U4*f){*(U4*)*(I4*)((U1*)c+12)=d;*(I4*)((U1*)c+12)=*(I4*)((U1*)c+12)+4;*(I4*)((U1*)c+8)=*(I4*)((U1*)c+8)+4;*f=*f+1;*(I2*)((U1*)c+136)=2;}
+internal static unsafe void UserPageFinish(MOL.User_Page*c){}
+internal static unsafe void UserPageSend(MOL.User_Page*c,TP*d,U4 f,U4*h,U4 i){UserPageWriteHeader(c,d,(U1)f,(U1)i,*h);}
 /// <summary>
 /// Sets the filter length and allocates its coefficients.
 /// </summary>
-internal static unsafe void fbu(MOL.DSP_Filter*c,I4 d){*(I4*)c=d;*(I4*)((U1*)c+4)=(I4)Allocate((U4)(d*8));}
-internal static unsafe R8 fdg(MOL.WAVEFORM*c,U4 d,U4 f){R8 h=WaveformSample(c,d,f);return h;}
+internal static unsafe void DspFilterSetLength(MOL.DSP_Filter*c,I4 d){*(I4*)c=d;*(I4*)((U1*)c+4)=(I4)Allocate((U4)(d*8));}
 /// <summary>
 /// The windowed sample offset to 0..4094.
 /// </summary>
-internal static unsafe U4 fdi(MOL.WAVEFORM*c,U4 d,U4 f){U4 h=(U4)(2047*(1+WaveformWindowed(c,d,f)));return h;}
-internal static unsafe MOL.WF*fes(MOL.WF*c){fec(c);return c;}
-internal static unsafe void fec(MOL.WF*c){*(I4*)((U1*)c+4)=0;*(I4*)((U1*)c+8)=0;*(I4*)((U1*)c+12)=0;*(I4*)((U1*)c+16)=0;*(I4*)((U1*)c+32)=0;*(I4*)((U1*)c+80)=0;*(I4*)((U1*)c+84)=0;*(I4*)((U1*)c+88)=0;*(I4*)((U1*)c+92)=0;*(I4*)((U1*)c+96)=0;*(I4*)((U1*)c+100)=0;}
+internal static unsafe U4 WaveformSampleCode(MOL.WAVEFORM*c,U4 d,U4 f){U4 h=(U4)(2047*(1+WaveformWindowed(c,d,f)));return h;}
+internal static unsafe MOL.WF*WfConstruct(MOL.WF*c){WfClear(c);return c;}
+internal static unsafe void WfClear(MOL.WF*c){*(I4*)((U1*)c+4)=0;*(I4*)((U1*)c+8)=0;*(I4*)((U1*)c+12)=0;*(I4*)((U1*)c+16)=0;*(I4*)((U1*)c+32)=0;*(I4*)((U1*)c+80)=0;*(I4*)((U1*)c+84)=0;*(I4*)((U1*)c+88)=0;*(I4*)((U1*)c+92)=0;*(I4*)((U1*)c+96)=0;*(I4*)((U1*)c+100)=0;}
 /// <summary>
 /// The pointer slots must be zeroed before strasgn assigns the path into +148.
 /// </summary>
-internal static unsafe void fee(MOL.WF_Manager*c,D*d){*(I4*)((U1*)c+132)=0;*(I4*)((U1*)c+136)=0;*(I4*)((U1*)c+140)=0;*(I4*)((U1*)c+144)=0;*(I4*)((U1*)c+148)=0;*(I4*)((U1*)c+152)=0;strasgn((D**)((U1*)c+148),d);}
-internal static unsafe void fen(MOL.Waveform.WFU*c,MOL.Waveform.WFU*d){*(I4*)((U1*)c+4)=*(I4*)((U1*)d+4);WfuSetName(c,(D*)*(I4*)((U1*)d+8));string_delete((D**)((U1*)c+12));strasgn((D**)((U1*)c+12),(D*)*(I4*)((U1*)d+12));string_delete((D**)((U1*)c+16));strasgn((D**)((U1*)c+16),(D*)*(I4*)((U1*)d+16));*(I4*)((U1*)c+32)=*(I4*)((U1*)d+32);}
-internal static unsafe void ffy(MOL.WM.WM_CLR*c,bool d){WmClrUpdate(c,0u,(U4)(d?1:0));}
+internal static unsafe void WfManagerInit(MOL.WF_Manager*c,D*d){*(I4*)((U1*)c+132)=0;*(I4*)((U1*)c+136)=0;*(I4*)((U1*)c+140)=0;*(I4*)((U1*)c+144)=0;*(I4*)((U1*)c+148)=0;*(I4*)((U1*)c+152)=0;strasgn((D**)((U1*)c+148),d);}
+internal static unsafe void WfuAssign(MOL.Waveform.WFU*c,MOL.Waveform.WFU*d){*(I4*)((U1*)c+4)=*(I4*)((U1*)d+4);WfuSetName(c,(D*)*(I4*)((U1*)d+8));string_delete((D**)((U1*)c+12));strasgn((D**)((U1*)c+12),(D*)*(I4*)((U1*)d+12));string_delete((D**)((U1*)c+16));strasgn((D**)((U1*)c+16),(D*)*(I4*)((U1*)d+16));*(I4*)((U1*)c+32)=*(I4*)((U1*)d+32);}
+internal static unsafe void WmClrSetLatch(MOL.WM.WM_CLR*c,bool d){WmClrUpdate(c,0u,(U4)(d?1:0));}
 internal static unsafe void LogOpen(MY_LOG*c){*(I4*)((U1*)c+16)=(I4)MY_LOG_fopen((D*)*(I4*)c);}
 internal static unsafe void LogPrint(MY_LOG*c,bool d,D*f){LogPrint(c,(U4)(d?1:0),f);}
 internal static unsafe void LogPrint(MY_LOG*c,D*d){if((*(I4*)((U1*)c+12)&1)!=0){}else{if(*(I4*)((U1*)c+16)==0){LogOpen(c);}fprintf((_iobuf*)*(I4*)((U1*)c+16),d);fflush((_iobuf*)*(I4*)((U1*)c+16));}}
@@ -844,7 +843,7 @@ internal static unsafe void LogDump(MY_LOG*c,_iobuf*d,U1*f,U4 h){fixed(U1*i="%02
 /// </summary>
 internal static unsafe void LogDump(MY_LOG*c,_iobuf*d,U4*f,U4 h){fixed(U1*i="%08X "u8){for(U4 j=0;j<h;j=j+1){fprintf(d,(D*)i,f[j]);}}fixed(U1*i="\n"u8){fprintf(d,(D*)i);}}
 internal static unsafe void DsmSetValue(MOL.DSM.DSM301*c,U4 d){*(I4*)((U1*)c+12)=(I4)d;*(I4*)((U1*)c+20)=0;*(I4*)((U1*)c+16)=*(I4*)((U1*)c+16)|1;}
-internal static unsafe void DsmReset(MOL.DSM.DSM301*c,U4 d){eez((MOL.DDS*)c,d);}
+internal static unsafe void DsmReset(MOL.DSM.DSM301*c,U4 d){DdsReset((MOL.DDS*)c,d);}
 internal static unsafe void UsbIdcVendorRequest(USB.USB_IDC*c,U1 d,U4 f,U4 h,U4*i){}
 internal static unsafe void UsbxWriteBlock(USB.USBX*c,U1*d,I4 f){}
 internal static unsafe void ModuleSetEnable(MOL.Module*c,bool d){}
