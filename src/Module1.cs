@@ -8,7 +8,6 @@ using U2 = System.UInt16;
 using U4 = System.UInt32;
 using D = System.SByte;
 using R8 = System.Double;
-using MT = System.Boolean;
 unsafe internal partial class Module1
 {
 public static extern unsafe std.r*StringCopyConstruct(std.r*p0,std.r*p1);
@@ -313,7 +312,7 @@ internal static unsafe void ModuleSetType(MOL.Module*c,U4 d){*(I4*)((U1*)c+60)=(
 internal static unsafe bool ModuleIsReady(MOL.Module*c){bool d;U4 f=ModuleGetStatus(c);if((f&4)!=0){d=true;}else{d=false;}return d;}
 internal static unsafe void ModuleSetOption(MOL.Module*c,U4 d){}
 internal static unsafe void ModuleCommonSetName(MOL.Module_Common*c,D*d){string_delete((D**)((U1*)c+32));strasgn((D**)((U1*)c+32),d);}
-internal static unsafe void ModuleCommonSetFlag(MOL.Module_Common*c,bool d){*(MT*)((U1*)c+8)=d;}
+internal static unsafe void ModuleCommonSetFlag(MOL.Module_Common*c,bool d){*(bool*)((U1*)c+8)=d;}
 internal static unsafe bool ModuleCommonGetFlag(MOL.Module_Common*c){bool d=*(U1*)((U1*)c+8)!=0;return d;}
 internal static unsafe void Module0Destroy(MOL.Module_0*c){ModuleFpgaUsbDestroy((MOL.Module_FPGA_USB*)c);}
 internal static unsafe void Module0SetName(MOL.Module_0*c,D*d){string_delete((D**)((U1*)c+8));strasgn((D**)((U1*)c+8),d);}
@@ -517,7 +516,7 @@ internal static unsafe void SignatureDestroy(MOL.SIGNATURE*c){}
 /// and the rest to the short at +14. SignaturePack rebuilds the word with the same widths, so
 /// change both together.
 /// </summary>
-internal static unsafe void SignatureUnpack(MOL.SIGNATURE*c){U4 d=(U4)(*(I4*)((U1*)c+32));*(D*)((U1*)c+19)=(D)((I4)d&3);d=d>>2;if((d&1)!=0){*(D*)((U1*)c+18)=1;}else{*(D*)((U1*)c+18)=0;}d=d>>1;*(D*)((U1*)c+17)=(D)((I4)d&255);d=d>>8;*(D*)((U1*)c+16)=(D)((I4)d&255);d=d>>8;*(I2*)((U1*)c+14)=(I2)d;d=(U4)(*(I4*)((U1*)c+36));*(D*)((U1*)c+3)=0;*(D*)((U1*)c+2)=0;*(D*)((U1*)c+1)=0;*(D*)c=0;for(I4 f=0;f<8;f=f+1){*(D*)((U1*)c+5+f)=0;}if((d&1)!=0){*(D*)c=1;*(D*)((U1*)c+5)=1;}if((d&2)!=0){*(D*)((U1*)c+1)=1;*(D*)((U1*)c+6)=1;}if((d&4)!=0){*(D*)((U1*)c+2)=1;*(D*)((U1*)c+7)=1;}if((d&8)!=0){*(D*)((U1*)c+3)=1;}if((d&16)!=0){*(D*)((U1*)c+4)=1;}else{*(D*)((U1*)c+4)=0;}*(D*)((U1*)c+20)=(D)((d>>5)&63);*(MT*)((U1*)c+8)=(d&2048u)!=0;*(MT*)((U1*)c+9)=(d&4096u)!=0;*(MT*)((U1*)c+10)=(d&8192u)!=0;*(MT*)((U1*)c+11)=(d&16384u)!=0;*(MT*)((U1*)c+12)=(d&32768u)!=0;U4 h=signature_module_id;switch(h){case (U4)MOL.MODULE_ID.AWG472:*(D*)((U1*)c+28)=(D)((d&196608u)>>16);break;case (U4)MOL.MODULE_ID.AWG801:*(D*)((U1*)c+23)=(D)((d&196608u)>>16);*(MT*)((U1*)c+22)=(d&262144u)!=0;*(D*)((U1*)c+24)=(D)((d&33030144u)>>19);*(D*)((U1*)c+25)=(D)((d&2113929216u)>>25);if(signature_version>=2){*(D*)((U1*)c+26)=(D)(*(I4*)((U1*)c+40)&255);*(D*)((U1*)c+27)=(D)((*(I4*)((U1*)c+40)>>8)&255);}break;case 13057:*(D*)((U1*)c+21)=(D)((d&196608u)>>16);break;}}
+internal static unsafe void SignatureUnpack(MOL.SIGNATURE*c){U4 d=(U4)(*(I4*)((U1*)c+32));*(D*)((U1*)c+19)=(D)((I4)d&3);d=d>>2;if((d&1)!=0){*(D*)((U1*)c+18)=1;}else{*(D*)((U1*)c+18)=0;}d=d>>1;*(D*)((U1*)c+17)=(D)((I4)d&255);d=d>>8;*(D*)((U1*)c+16)=(D)((I4)d&255);d=d>>8;*(I2*)((U1*)c+14)=(I2)d;d=(U4)(*(I4*)((U1*)c+36));*(D*)((U1*)c+3)=0;*(D*)((U1*)c+2)=0;*(D*)((U1*)c+1)=0;*(D*)c=0;for(I4 f=0;f<8;f=f+1){*(D*)((U1*)c+5+f)=0;}if((d&1)!=0){*(D*)c=1;*(D*)((U1*)c+5)=1;}if((d&2)!=0){*(D*)((U1*)c+1)=1;*(D*)((U1*)c+6)=1;}if((d&4)!=0){*(D*)((U1*)c+2)=1;*(D*)((U1*)c+7)=1;}if((d&8)!=0){*(D*)((U1*)c+3)=1;}if((d&16)!=0){*(D*)((U1*)c+4)=1;}else{*(D*)((U1*)c+4)=0;}*(D*)((U1*)c+20)=(D)((d>>5)&63);*(bool*)((U1*)c+8)=(d&2048u)!=0;*(bool*)((U1*)c+9)=(d&4096u)!=0;*(bool*)((U1*)c+10)=(d&8192u)!=0;*(bool*)((U1*)c+11)=(d&16384u)!=0;*(bool*)((U1*)c+12)=(d&32768u)!=0;U4 h=signature_module_id;switch(h){case (U4)MOL.MODULE_ID.AWG472:*(D*)((U1*)c+28)=(D)((d&196608u)>>16);break;case (U4)MOL.MODULE_ID.AWG801:*(D*)((U1*)c+23)=(D)((d&196608u)>>16);*(bool*)((U1*)c+22)=(d&262144u)!=0;*(D*)((U1*)c+24)=(D)((d&33030144u)>>19);*(D*)((U1*)c+25)=(D)((d&2113929216u)>>25);if(signature_version>=2){*(D*)((U1*)c+26)=(D)(*(I4*)((U1*)c+40)&255);*(D*)((U1*)c+27)=(D)((*(I4*)((U1*)c+40)>>8)&255);}break;case 13057:*(D*)((U1*)c+21)=(D)((d&196608u)>>16);break;}}
 /// <summary>
 /// The short at +14 is masked to 13 bits before it goes into bits 19-31, so larger values lose
 /// their high bits. Example: 1000 is kept whole, 9000 comes back as 808.
@@ -528,7 +527,7 @@ internal static unsafe void SignaturePack(MOL.SIGNATURE*c){*(I4*)((U1*)c+32)=0;*
 /// bits 5-6 hold a field that depends on the module id, and bit 7 is used only for the AWG801. Byte 4
 /// sets the eight flags at +5..+12, bit 0 first.
 /// </summary>
-internal static unsafe void SignatureReadBytes(MOL.SIGNATURE*c,U1*d){*(U1*)((U1*)c+16)=*(U1*)d;*(U1*)((U1*)c+17)=*(U1*)((U1*)d+1);U1 f=*(U1*)((U1*)d+2);*(D*)((U1*)c+19)=(D)(f&3);*(MT*)((U1*)c+18)=(f&4)!=0;*(MT*)((U1*)c+4)=(f&8)!=0;*(MT*)((U1*)c+3)=(f&16)!=0;*(U1*)((U1*)c+20)=*(U1*)((U1*)d+3);f=*(U1*)((U1*)d+4);for(I4 h=0;h<8;h=h+1){*(MT*)((U1*)c+5+h)=(f&1<<h)!=0;}U4 i=signature_module_id;switch(i){case (U4)MOL.MODULE_ID.AWG472:*(D*)((U1*)c+28)=(D)((*(U1*)((U1*)d+2)&96)>>5);break;case (U4)MOL.MODULE_ID.AWG801:*(D*)((U1*)c+23)=(D)((*(U1*)((U1*)d+2)&96)>>5);*(MT*)((U1*)c+22)=(*(U1*)((U1*)d+2)&128)!=0;*(D*)((U1*)c+24)=(D)(*(U1*)((U1*)d+5)&63);*(D*)((U1*)c+25)=(D)(*(U1*)((U1*)d+6)&63);break;case 13057:*(D*)((U1*)c+21)=(D)((*(U1*)((U1*)d+2)&96)>>5);break;}}
+internal static unsafe void SignatureReadBytes(MOL.SIGNATURE*c,U1*d){*(U1*)((U1*)c+16)=*(U1*)d;*(U1*)((U1*)c+17)=*(U1*)((U1*)d+1);U1 f=*(U1*)((U1*)d+2);*(D*)((U1*)c+19)=(D)(f&3);*(bool*)((U1*)c+18)=(f&4)!=0;*(bool*)((U1*)c+4)=(f&8)!=0;*(bool*)((U1*)c+3)=(f&16)!=0;*(U1*)((U1*)c+20)=*(U1*)((U1*)d+3);f=*(U1*)((U1*)d+4);for(I4 h=0;h<8;h=h+1){*(bool*)((U1*)c+5+h)=(f&1<<h)!=0;}U4 i=signature_module_id;switch(i){case (U4)MOL.MODULE_ID.AWG472:*(D*)((U1*)c+28)=(D)((*(U1*)((U1*)d+2)&96)>>5);break;case (U4)MOL.MODULE_ID.AWG801:*(D*)((U1*)c+23)=(D)((*(U1*)((U1*)d+2)&96)>>5);*(bool*)((U1*)c+22)=(*(U1*)((U1*)d+2)&128)!=0;*(D*)((U1*)c+24)=(D)(*(U1*)((U1*)d+5)&63);*(D*)((U1*)c+25)=(D)(*(U1*)((U1*)d+6)&63);break;case 13057:*(D*)((U1*)c+21)=(D)((*(U1*)((U1*)d+2)&96)>>5);break;}}
 internal static unsafe void SignatureReadExtra(MOL.SIGNATURE*c,U1*d){*(U1*)((U1*)c+26)=*(U1*)d;*(U1*)((U1*)c+27)=*(U1*)((U1*)d+1);}
 /// <summary>
 /// Mirror of SignatureReadBytes. Byte 4 is cleared and rebuilt, byte 7 is always written as 0, and
@@ -542,7 +541,7 @@ internal static unsafe void SignatureWriteBytes(MOL.SIGNATURE*c,U1*d){*(U1*)d=*(
 internal static unsafe void SignatureWriteExtra(MOL.SIGNATURE*c,U1*d){*(U1*)d=*(U1*)((U1*)c+26);*(U1*)((U1*)d+1)=*(U1*)((U1*)c+27);for(I4 f=2;f<32;f=f+1){*(D*)((U1*)d+f)=0;}}
 internal static unsafe void SignatureManagerClear(MOL.SIGNATURE_MANAGER*c){if(*(I4*)((U1*)c+420)!=0){MOL.SIGNATURE*d=(MOL.SIGNATURE*)*(I4*)((U1*)c+420);void*f;if(d!=null){f=SignatureDelete(d,1);}else{f=null;}}*(I4*)((U1*)c+420)=0;*(I4*)((U1*)c+576)=0;*(D*)((U1*)c+20)=0;}
 internal static unsafe void*SignatureDelete(MOL.SIGNATURE*c,U4 d){SignatureDestroy(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
-internal static unsafe void SignatureManagerSetModified(MOL.SIGNATURE_MANAGER*c,bool d){*(MT*)((U1*)c+20)=d;}
+internal static unsafe void SignatureManagerSetModified(MOL.SIGNATURE_MANAGER*c,bool d){*(bool*)((U1*)c+20)=d;}
 internal static unsafe void SynLoad(MOL.SYN.SYN_100*c,D*x){}
 internal static unsafe void SynClrReset(MOL.SYN.SYN_CLR*c){SynSetReset((MOL.SYN.SYN_100*)c,false);}
 internal static unsafe void SynSet(MOL.SYN.SYN_100*c,U4 d){}
