@@ -113,8 +113,8 @@ public static extern unsafe void FuWrite(FU*p0,D*p1);
 public static extern unsafe void FuClose(FU*p0);
 public static extern unsafe I4 _unlink(D*p0);
 internal static unsafe std._Iterator_base*IteratorBaseCopy(std._Iterator_base*c,std._Iterator_base*_Right){*(I4*)c=0;*(I4*)((U1*)c+4)=0;IteratorBaseAdopt(c,_Right);return c;}
-internal static unsafe D*LogicErrorWhat(std.logic_error*c){D*d=StringCStr((std.r*)((U1*)c+12));return d;}
-internal static unsafe D*RuntimeErrorWhat(std.runtime_error*c){D*d=StringCStr((std.r*)((U1*)c+12));return d;}
+internal static unsafe D*LogicErrorWhat(std.logic_error*c){return StringCStr((std.r*)((U1*)c+12));}
+internal static unsafe D*RuntimeErrorWhat(std.runtime_error*c){return StringCStr((std.r*)((U1*)c+12));}
 internal static unsafe void SetOutputEnable(MOL.FW_ASIC*c,bool d){if(d){*(D*)((U1*)c+52)=1;}else{*(D*)((U1*)c+52)=0;}FwAsicSend(c,2u,(U4)(d?1:0));}
 /// <summary>
 /// Any nonzero argument is stored as 1 before it is sent.
@@ -176,7 +176,7 @@ internal static unsafe void ParserEpromDestroy(MOL.Parser_EPROM*c){}
 /// Keeps address bits 0-15, moves bits 16-17 up to bits 22-23, and drops bits 18 and above.
 /// Example: 0x2ABCD becomes 0x80ABCD.
 /// </summary>
-internal static unsafe U4 AwgPackAddress(MOL.AWG.AWG251*c,U4 d){U4 f=d&196608;f=f<<6;U4 h=d&65535|f;return h;}
+internal static unsafe U4 AwgPackAddress(MOL.AWG.AWG251*c,U4 d){U4 f=d&196608;f=f<<6;return d&65535|f;}
 internal static unsafe void AwgParserDestroy(MOL.AWG.AWG_Parser*c){Awg251Destroy((MOL.AWG.AWG251*)c);}
 internal static unsafe void Awg251Destroy(MOL.AWG.AWG251*c){}
 internal static unsafe void ClockSetFrequencyLow(Clock_Module*c,R8 d){ClockSetParameter(c,1u,d);}
@@ -203,7 +203,7 @@ internal static unsafe void DsmReset(MOL.DSM.DSM301*c){DsmReset(c,0u);}
 /// <summary>
 /// Counts from 16 to 4096 inclusive give flag 0. Anything else, including 0, sets bit 15 (32768).
 /// </summary>
-internal static unsafe U4 DsmRangeFlag(MOL.DSM.DSM301*c,U4 d){U4 f;if(d>=16&&d<=4096){f=0;}else{f=32768;}U4 h=f;return h;}
+internal static unsafe U4 DsmRangeFlag(MOL.DSM.DSM301*c,U4 d){U4 f;if(d>=16&&d<=4096){f=0;}else{f=32768;}return f;}
 /// <summary>
 /// Same packing as AwgPackAddress: 0x1FFFF becomes 0x40FFFF, and bits above 17 are lost.
 /// </summary>
@@ -214,7 +214,7 @@ internal static unsafe void Dsm200Clear(MOL.DSM2.DSM200*c,U4 d,U4 f){}
 internal static unsafe void Dsm200Clear(MOL.DSM2.DSM200*c){}
 internal static unsafe void Dsm200Set(MOL.DSM2.DSM200*c){}
 internal static unsafe void Dsm200Update(MOL.DSM2.DSM200*c){}
-internal static unsafe U4 Dsm200Read(MOL.DSM2.DSM200*c,U4 d){U4 f=0;return f;}
+internal static unsafe U4 Dsm200Read(MOL.DSM2.DSM200*c,U4 d){return 0;}
 internal static unsafe void Dsm2ClrLoad(MOL.DSM2.DSM2_CLR*c,D*x){}
 internal static unsafe void Dsm2ClrReset(MOL.DSM2.DSM2_CLR*c){DdsReset((MOL.DDS*)c,0u);}
 internal static unsafe void DsmClrLoad(MOL.DSM.DSM_CLR*c,D*x){}
@@ -225,9 +225,9 @@ internal static unsafe void WfManagerFlush(MOL.WF_Manager*c){fflush((_iobuf*)*(I
 /// Bit 0 of d decides whether the memory is also freed. The same convention holds in the other
 /// *Delete helpers.
 /// </summary>
-internal static unsafe void*SignatureManagerDelete(MOL.SIGNATURE_MANAGER*c,U4 d){SignatureManagerClear(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
-internal static unsafe void*FwInstallerDelete(FW_Installer*c,U4 d){FwInstallerDestroy(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
-internal static unsafe void*CyUsbDeviceHandle(CCyUSBDevice*c){void*d=(void*)*(I4*)((U1*)c+2420);return d;}
+internal static unsafe void*SignatureManagerDelete(MOL.SIGNATURE_MANAGER*c,U4 d){SignatureManagerClear(c);if((d&1)!=0){delete(c);}return c;}
+internal static unsafe void*FwInstallerDelete(FW_Installer*c,U4 d){FwInstallerDestroy(c);if((d&1)!=0){delete(c);}return c;}
+internal static unsafe void*CyUsbDeviceHandle(CCyUSBDevice*c){return (void*)*(I4*)((U1*)c+2420);}
 /// <summary>
 /// Zeroes all six words so the destructor can free them without error.
 /// </summary>
@@ -242,8 +242,8 @@ internal static unsafe void DeviceInfo1Destroy(USB.USB_DEVICE_INFO1*c){string_de
 /// Closes any previous log file before opening the new one, so handles are not left open.
 /// </summary>
 internal static unsafe void UsbIdcOpenLog(USB.USB_IDC*c,D*d){if(*(I4*)((U1*)c+264)!=0){fclose((_iobuf*)*(I4*)((U1*)c+264));}*(I4*)((U1*)c+264)=(I4)MY_LOG_fopen(d);}
-internal static unsafe void*CyUsbDeviceDelete(CCyUSBDevice*c,U4 d){CyUsbDeviceDestroy(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
-internal static unsafe bool UsbIdcIsOpen(USB.USB_IDC*c){bool d;if((*(I4*)((U1*)c+268)&1)!=0){d=true;}else{d=false;}return d;}
+internal static unsafe void*CyUsbDeviceDelete(CCyUSBDevice*c,U4 d){CyUsbDeviceDestroy(c);if((d&1)!=0){delete(c);}return c;}
+internal static unsafe bool UsbIdcIsOpen(USB.USB_IDC*c){return (*(I4*)((U1*)c+268)&1)!=0;}
 internal static unsafe void UsbIdcAppendText(USB.USB_IDC*c,D*d){if(*(I4*)((U1*)c+372)!=0){strcat((D*)*(I4*)((U1*)c+372),d);}}
 /// <summary>
 /// Bit 1 of the flags at +268 selects which of the two setup paths runs.
@@ -261,13 +261,13 @@ internal static unsafe void UsbGroupAppendText(USB.USB_Group*c,D*d){strcat((D*)(
 /// Clears the length and puts a terminator at the start of the text buffer.
 /// </summary>
 internal static unsafe void UsbGroupClearText(USB.USB_Group*c){*(I4*)((U1*)c+864)=0;*(D*)((U1*)c+868)=0;}
-internal static unsafe bool UsbxIsOpen(USB.USBX*c){bool d;if(*(I4*)((U1*)c+4)!=0){d=true;}else{d=false;}return d;}
+internal static unsafe bool UsbxIsOpen(USB.USBX*c){return *(I4*)((U1*)c+4)!=0;}
 internal static unsafe void UsbxWriteBlock(USB.USBX*c,U1*d){UsbxWriteBlock(c,d,1023);}
 internal static unsafe void FhmClrInit(MOL.FHM.FHM_CLR*c){}
 internal static unsafe void FhmClrUpdate(MOL.FHM.FHM_CLR*c,U4 x,U4 y){}
 internal static unsafe void FhmClrUpdate(MOL.FHM.FHM_CLR*c){}
 internal static unsafe void FhmClrLoad(MOL.FHM.FHM_CLR*c,D*x){}
-internal static unsafe U4 FhmClrConvert(MOL.FHM.FHM_CLR*c,U4 d){U4 f=d;return f;}
+internal static unsafe U4 FhmClrConvert(MOL.FHM.FHM_CLR*c,U4 d){return d;}
 /// <summary>
 /// Clears the count at +16 and sets bit 0 of the flags at +12.
 /// </summary>
@@ -275,32 +275,32 @@ internal static unsafe void FhmClrSetValue(MOL.FHM.FHM_CLR*c,U4 d){*(I4*)((U1*)c
 internal static unsafe void MessageCenterDestroy(MOL.Message_Center*c){string_delete((D**)((U1*)c+4));string_delete((D**)((U1*)c+8));string_delete((D**)((U1*)c+12));string_delete((D**)((U1*)c+16));string_delete((D**)((U1*)c+20));string_delete((D**)((U1*)c+24));string_delete((D**)((U1*)c+28));string_delete((D**)((U1*)c+32));}
 internal static unsafe void MessageSetText2(MOL.Message_Center*c,D*d){strcpy((D*)*(I4*)((U1*)c+8),d);}
 internal static unsafe void MessageAppendText2(MOL.Message_Center*c,D*d){strcat((D*)*(I4*)((U1*)c+8),d);}
-internal static unsafe D*MessageGetText2(MOL.Message_Center*c){D*d=(D*)*(I4*)((U1*)c+8);return d;}
+internal static unsafe D*MessageGetText2(MOL.Message_Center*c){return (D*)*(I4*)((U1*)c+8);}
 internal static unsafe void MessageSetText1(MOL.Message_Center*c,D*d){strcpy((D*)*(I4*)((U1*)c+4),d);}
 internal static unsafe void MessageAppendText1(MOL.Message_Center*c,D*d){strcat((D*)*(I4*)((U1*)c+4),d);}
-internal static unsafe D*MessageGetText1(MOL.Message_Center*c){D*d=(D*)*(I4*)((U1*)c+4);return d;}
+internal static unsafe D*MessageGetText1(MOL.Message_Center*c){return (D*)*(I4*)((U1*)c+4);}
 internal static unsafe void MessageSetText3(MOL.Message_Center*c,D*d){strcpy((D*)*(I4*)((U1*)c+12),d);}
 internal static unsafe void MessageAppendText3(MOL.Message_Center*c,D*d){strcat((D*)*(I4*)((U1*)c+12),d);}
-internal static unsafe D*MessageGetText3(MOL.Message_Center*c){D*d=(D*)*(I4*)((U1*)c+12);return d;}
+internal static unsafe D*MessageGetText3(MOL.Message_Center*c){return (D*)*(I4*)((U1*)c+12);}
 internal static unsafe void MessageSetText4(MOL.Message_Center*c,D*d){strcpy((D*)*(I4*)((U1*)c+16),d);}
 internal static unsafe void MessageAppendText4(MOL.Message_Center*c,D*d){strcat((D*)*(I4*)((U1*)c+16),d);}
-internal static unsafe D*MessageGetText4(MOL.Message_Center*c){D*d=(D*)*(I4*)((U1*)c+16);return d;}
+internal static unsafe D*MessageGetText4(MOL.Message_Center*c){return (D*)*(I4*)((U1*)c+16);}
 internal static unsafe void MessageSetText5(MOL.Message_Center*c,D*d){strcpy((D*)*(I4*)((U1*)c+20),d);}
 internal static unsafe void MessageAppendText5(MOL.Message_Center*c,D*d){strcat((D*)*(I4*)((U1*)c+20),d);}
-internal static unsafe D*MessageGetText5(MOL.Message_Center*c){D*d=(D*)*(I4*)((U1*)c+20);return d;}
+internal static unsafe D*MessageGetText5(MOL.Message_Center*c){return (D*)*(I4*)((U1*)c+20);}
 internal static unsafe void MessageSetText6(MOL.Message_Center*c,D*d){strcpy((D*)*(I4*)((U1*)c+24),d);}
 internal static unsafe void MessageAppendText6(MOL.Message_Center*c,D*d){strcat((D*)*(I4*)((U1*)c+24),d);}
-internal static unsafe D*MessageGetText6(MOL.Message_Center*c){D*d=(D*)*(I4*)((U1*)c+24);return d;}
+internal static unsafe D*MessageGetText6(MOL.Message_Center*c){return (D*)*(I4*)((U1*)c+24);}
 internal static unsafe void MessageSetText7(MOL.Message_Center*c,D*d){strcpy((D*)*(I4*)((U1*)c+28),d);}
 internal static unsafe void MessageAppendText7(MOL.Message_Center*c,D*d){strcat((D*)*(I4*)((U1*)c+28),d);}
-internal static unsafe D*MessageGetText7(MOL.Message_Center*c){D*d=(D*)*(I4*)((U1*)c+28);return d;}
+internal static unsafe D*MessageGetText7(MOL.Message_Center*c){return (D*)*(I4*)((U1*)c+28);}
 internal static unsafe void MessageSetText8(MOL.Message_Center*c,D*d){strcpy((D*)*(I4*)((U1*)c+32),d);}
 internal static unsafe void MessageAppendText8(MOL.Message_Center*c,D*d){strcat((D*)*(I4*)((U1*)c+32),d);}
-internal static unsafe D*MessageGetText8(MOL.Message_Center*c){D*d=(D*)*(I4*)((U1*)c+32);return d;}
+internal static unsafe D*MessageGetText8(MOL.Message_Center*c){return (D*)*(I4*)((U1*)c+32);}
 internal static unsafe void MessageSetCode1(MOL.Message_Center*c,U4 d){*(I4*)((U1*)c+36)=(I4)d;}
-internal static unsafe U4 MessageGetCode1(MOL.Message_Center*c){U4 d=(U4)(*(I4*)((U1*)c+36));return d;}
+internal static unsafe U4 MessageGetCode1(MOL.Message_Center*c){return (U4)(*(I4*)((U1*)c+36));}
 internal static unsafe void MessageSetCode2(MOL.Message_Center*c,U4 d){*(I4*)((U1*)c+40)=(I4)d;}
-internal static unsafe U4 MessageGetCode2(MOL.Message_Center*c){U4 d=(U4)(*(I4*)((U1*)c+40));return d;}
+internal static unsafe U4 MessageGetCode2(MOL.Message_Center*c){return (U4)(*(I4*)((U1*)c+40));}
 /// <summary>
 /// Any nonzero value counts as enabled.
 /// </summary>
@@ -309,11 +309,11 @@ internal static unsafe void ModuleSetType(MOL.Module*c,U4 d){*(I4*)((U1*)c+60)=(
 /// <summary>
 /// Ready means bit 2 of the status word is set.
 /// </summary>
-internal static unsafe bool ModuleIsReady(MOL.Module*c){bool d;U4 f=ModuleGetStatus(c);if((f&4)!=0){d=true;}else{d=false;}return d;}
+internal static unsafe bool ModuleIsReady(MOL.Module*c){return (ModuleGetStatus(c)&4)!=0;}
 internal static unsafe void ModuleSetOption(MOL.Module*c,U4 d){}
 internal static unsafe void ModuleCommonSetName(MOL.Module_Common*c,D*d){string_delete((D**)((U1*)c+32));strasgn((D**)((U1*)c+32),d);}
 internal static unsafe void ModuleCommonSetFlag(MOL.Module_Common*c,bool d){*(bool*)((U1*)c+8)=d;}
-internal static unsafe bool ModuleCommonGetFlag(MOL.Module_Common*c){bool d=*(U1*)((U1*)c+8)!=0;return d;}
+internal static unsafe bool ModuleCommonGetFlag(MOL.Module_Common*c){return *(U1*)((U1*)c+8)!=0;}
 internal static unsafe void Module0Destroy(MOL.Module_0*c){ModuleFpgaUsbDestroy((MOL.Module_FPGA_USB*)c);}
 internal static unsafe void Module0SetName(MOL.Module_0*c,D*d){string_delete((D**)((U1*)c+8));strasgn((D**)((U1*)c+8),d);}
 internal static unsafe void ModuleFpgaUsbDestroy(MOL.Module_FPGA_USB*c){}
@@ -351,24 +351,24 @@ internal static unsafe void EpromSetValue8(MOL.Module_EPROM*c,I2 d){*(I2*)((U1*)
 /// </summary>
 internal static unsafe void EpromSetCode(MOL.Module_EPROM*c,U1*d){*(I4*)((U1*)c+48)=*(U1*)d&255;*(I4*)((U1*)c+48)=*(I4*)((U1*)c+48)+((*(U1*)((U1*)d+1)&255)<<8);}
 internal static unsafe void EpromSetSize(MOL.Module_EPROM*c,U4 d){*(I4*)((U1*)c+44)=(I4)d;}
-internal static unsafe D*EpromGetText1(MOL.Module_EPROM*c){D*d=(D*)*(I4*)((U1*)c+8);return d;}
-internal static unsafe D*EpromGetText2(MOL.Module_EPROM*c){D*d=(D*)*(I4*)((U1*)c+12);return d;}
-internal static unsafe D*EpromGetText3(MOL.Module_EPROM*c){D*d=(D*)*(I4*)((U1*)c+16);return d;}
-internal static unsafe U4 EpromGetNumber(MOL.Module_EPROM*c){U4 d=(U4)(*(I4*)((U1*)c+24));return d;}
-internal static unsafe I2 EpromGetValue1(MOL.Module_EPROM*c){I2 d=*(I2*)((U1*)c+28);return d;}
-internal static unsafe I2 EpromGetValue2(MOL.Module_EPROM*c){I2 d=*(I2*)((U1*)c+30);return d;}
-internal static unsafe I2 EpromGetValue3(MOL.Module_EPROM*c){I2 d=*(I2*)((U1*)c+32);return d;}
-internal static unsafe I2 EpromGetValue4(MOL.Module_EPROM*c){I2 d=*(I2*)((U1*)c+34);return d;}
-internal static unsafe I2 EpromGetValue5(MOL.Module_EPROM*c){I2 d=*(I2*)((U1*)c+36);return d;}
-internal static unsafe I2 EpromGetValue6(MOL.Module_EPROM*c){I2 d=*(I2*)((U1*)c+38);return d;}
-internal static unsafe I2 EpromGetValue7(MOL.Module_EPROM*c){I2 d=*(I2*)((U1*)c+40);return d;}
-internal static unsafe I2 EpromGetValue8(MOL.Module_EPROM*c){I2 d=*(I2*)((U1*)c+42);return d;}
-internal static unsafe U4 EpromGetCode(MOL.Module_EPROM*c){U4 d=(U4)(*(I4*)((U1*)c+48));return d;}
-internal static unsafe U4 EpromGetSize(MOL.Module_EPROM*c){U4 d=(U4)(*(I4*)((U1*)c+44));return d;}
+internal static unsafe D*EpromGetText1(MOL.Module_EPROM*c){return (D*)*(I4*)((U1*)c+8);}
+internal static unsafe D*EpromGetText2(MOL.Module_EPROM*c){return (D*)*(I4*)((U1*)c+12);}
+internal static unsafe D*EpromGetText3(MOL.Module_EPROM*c){return (D*)*(I4*)((U1*)c+16);}
+internal static unsafe U4 EpromGetNumber(MOL.Module_EPROM*c){return (U4)(*(I4*)((U1*)c+24));}
+internal static unsafe I2 EpromGetValue1(MOL.Module_EPROM*c){return *(I2*)((U1*)c+28);}
+internal static unsafe I2 EpromGetValue2(MOL.Module_EPROM*c){return *(I2*)((U1*)c+30);}
+internal static unsafe I2 EpromGetValue3(MOL.Module_EPROM*c){return *(I2*)((U1*)c+32);}
+internal static unsafe I2 EpromGetValue4(MOL.Module_EPROM*c){return *(I2*)((U1*)c+34);}
+internal static unsafe I2 EpromGetValue5(MOL.Module_EPROM*c){return *(I2*)((U1*)c+36);}
+internal static unsafe I2 EpromGetValue6(MOL.Module_EPROM*c){return *(I2*)((U1*)c+38);}
+internal static unsafe I2 EpromGetValue7(MOL.Module_EPROM*c){return *(I2*)((U1*)c+40);}
+internal static unsafe I2 EpromGetValue8(MOL.Module_EPROM*c){return *(I2*)((U1*)c+42);}
+internal static unsafe U4 EpromGetCode(MOL.Module_EPROM*c){return (U4)(*(I4*)((U1*)c+48));}
+internal static unsafe U4 EpromGetSize(MOL.Module_EPROM*c){return (U4)(*(I4*)((U1*)c+44));}
 internal static unsafe void ModuleDebugDestroy(MOL.Module_Debug*c){}
 internal static unsafe void ModuleUsbCpuDestroy(MOL.Module_USB_CPU*c){}
 internal static unsafe void FpgaSetShadow(MOL.Module_FPGA*c,U1 d,U1 f){*(U1*)((U1*)c+16+d)=f;}
-internal static unsafe U1 FpgaGetShadow(MOL.Module_FPGA*c,U1 d){U1 f=*(U1*)((U1*)c+16+d);return f;}
+internal static unsafe U1 FpgaGetShadow(MOL.Module_FPGA*c,U1 d){return *(U1*)((U1*)c+16+d);}
 /// <summary>
 /// Does nothing unless the byte at +144 is nonzero. Otherwise it flips one bit with a
 /// read-modify-write.
@@ -386,7 +386,7 @@ internal static unsafe void FpgaToggleBankBit(MOL.Module_FPGA*c,U1 bank,U1 regis
 /// </summary>
 internal static unsafe void FpgaPulseBankBit(MOL.Module_FPGA*c,U1 bank,U1 register,U1 bitIndex,U4 count){if(*(U1*)((U1*)c+144)==0){}else{for(I4 d=0;(U4)d<count;d=d+1){FpgaToggleBankBit(c,bank,register,bitIndex);}}}
 internal static unsafe void FpgaSetEnable(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShadow(c,17);if(d){f=(U1)(f|2);}else{f=(U1)(f&253);}FpgaWrite(c,17,f);}
-internal static unsafe bool FpgaGetEnable(MOL.Module_FPGA*c){bool d;U1 f=FpgaGetShadow(c,17);if((f&2)!=0){d=true;}else{d=false;}return d;}
+internal static unsafe bool FpgaGetEnable(MOL.Module_FPGA*c){return (FpgaGetShadow(c,17)&2)!=0;}
 /// <summary>
 /// Multiplies the period by the scale at +8, truncates it to 32 bits and writes it LSB first to
 /// registers 39..42. Example: a product of 100000 (0x186A0) writes A0, 86, 01, 00. Products at or
@@ -397,20 +397,20 @@ internal static unsafe void FpgaSetPeriod(MOL.Module_FPGA*c,R8 d){d=d* *(R8*)((U
 /// Rebuilds the 32-bit count from registers 39..42, low byte first, and divides by the same scale.
 /// A scale of 0 gives an infinite or NaN result.
 /// </summary>
-internal static unsafe R8 FpgaGetPeriod(MOL.Module_FPGA*c){U4 d=FpgaGetShadow(c,39)&255u;d=d|((FpgaGetShadow(c,40)&255u)<<8);d=d|((FpgaGetShadow(c,41)&255u)<<16);d=d|((FpgaGetShadow(c,42)&255u)<<24);R8 f;R8 h=d/ *(R8*)((U1*)c+8);f=h;return f;}
+internal static unsafe R8 FpgaGetPeriod(MOL.Module_FPGA*c){U4 d=FpgaGetShadow(c,39)&255u;d=d|((FpgaGetShadow(c,40)&255u)<<8);d=d|((FpgaGetShadow(c,41)&255u)<<16);d=d|((FpgaGetShadow(c,42)&255u)<<24);return d/ *(R8*)((U1*)c+8);}
 internal static unsafe void FpgaSetTrigger(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShadow(c,17);if(d){f=(U1)(f|4);}else{f=(U1)(f&251);}FpgaWrite(c,17,f);}
-internal static unsafe bool FpgaGetTrigger(MOL.Module_FPGA*c){bool d;U1 f=FpgaGetShadow(c,17);if((f&4)!=0){d=true;}else{d=false;}return d;}
+internal static unsafe bool FpgaGetTrigger(MOL.Module_FPGA*c){return (FpgaGetShadow(c,17)&4)!=0;}
 /// <summary>
 /// Clears the channel's bit in register 34 before ORing the new value in, so both true and false
 /// take effect. Channel numbers must be 0..7 to stay inside the byte.
 /// </summary>
 internal static unsafe void FpgaSetChannel(MOL.Module_FPGA*c,I2 d,bool f){U1 h=FpgaGetShadow(c,34);h=(U1)(h&~(1u<<d));I4 i;if(f){i=1;}else{i=0;}h=(U1)(h|(i<<d));FpgaWrite(c,34,h);}
-internal static unsafe bool FpgaGetChannel(MOL.Module_FPGA*c,I2 d){bool f;U1 h=FpgaGetShadow(c,34);if((h&1<<d)!=0){f=true;}else{f=false;}return f;}
+internal static unsafe bool FpgaGetChannel(MOL.Module_FPGA*c,I2 d){return (FpgaGetShadow(c,34)&1<<d)!=0;}
 /// <summary>
 /// Bit 2 of register 10 is cleared first, so false always turns looping off.
 /// </summary>
 internal static unsafe void FpgaSetLoop(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShadow(c,10);f=(U1)(f&251);if(d){f=(U1)(f|4);}FpgaWrite(c,10,f);}
-internal static unsafe bool FpgaGetLoop(MOL.Module_FPGA*c){bool d;if((FpgaGetShadow(c,10)&4)!=0){d=true;}else{d=false;}return d;}
+internal static unsafe bool FpgaGetLoop(MOL.Module_FPGA*c){return (FpgaGetShadow(c,10)&4)!=0;}
 /// <summary>
 /// Bit 7 of register 10 is the reset line. The other bits are kept.
 /// </summary>
@@ -418,7 +418,7 @@ internal static unsafe void FpgaReset(MOL.Module_FPGA*c,bool d){U1 f=FpgaGetShad
 /// <summary>
 /// Asserts reset and then releases it, so the line always ends cleared.
 /// </summary>
-internal static unsafe void FpgaReset(MOL.Module_FPGA*c){U1 d=FpgaGetShadow(c,10);FpgaReset(c,true);FpgaReset(c,false);}
+internal static unsafe void FpgaReset(MOL.Module_FPGA*c){FpgaReset(c,true);FpgaReset(c,false);}
 /// <summary>
 /// Bit 2 of register 1 is set and then cleared in two separate writes, making a single pulse.
 /// Merging the writes would lose the pulse.
@@ -433,7 +433,7 @@ internal static unsafe void FpgaSetMode(MOL.Module_FPGA*c,U1 x){U1 d=FpgaGetShad
 /// 4294967288 is ~7, which clears bits 0-2. Only the low three bits of x are kept as the gain.
 /// </summary>
 internal static unsafe void FpgaSetGain(MOL.Module_FPGA*c,U1 x){U1 d=FpgaGetShadow(c,2);d=(U1)(d&4294967288u);d=(U1)(d|x&7u);FpgaWrite(c,2,d);}
-internal static unsafe U4 FpgaGetStatus(MOL.Module_FPGA*c){U4 d=FpgaRead(c,6);return d;}
+internal static unsafe U4 FpgaGetStatus(MOL.Module_FPGA*c){return FpgaRead(c,6);}
 /// <summary>
 /// The low three bits of register 1 select which of the eight ID bytes register 59 returns. They
 /// start at 0 and step 0..7 while the other bits are kept. d must hold 8 bytes.
@@ -447,11 +447,11 @@ internal static unsafe void FpgaWriteDelayA(MOL.Module_FPGA*c,U1 d,U1 f){FpgaWri
 /// <summary>
 /// Returns the stored value minus one, to match the +1 applied by FpgaWriteDelayA.
 /// </summary>
-internal static unsafe U1 FpgaReadDelayA(MOL.Module_FPGA*c,U1 d){FpgaWrite(c,49,d);FpgaWriteBit(c,31,1,0);U1 f=(U1)(FpgaRead(c,58)-1u);return f;}
+internal static unsafe U1 FpgaReadDelayA(MOL.Module_FPGA*c,U1 d){FpgaWrite(c,49,d);FpgaWriteBit(c,31,1,0);return (U1)(FpgaRead(c,58)-1u);}
 /// <summary>
 /// The B channel uses the opposite offset: it reads back plus one because it was written minus one.
 /// </summary>
-internal static unsafe U1 FpgaReadDelayB(MOL.Module_FPGA*c,U1 d){FpgaWrite(c,49,d);FpgaWriteBit(c,31,1,1);U1 f=(U1)(FpgaRead(c,58)+1u);return f;}
+internal static unsafe U1 FpgaReadDelayB(MOL.Module_FPGA*c,U1 d){FpgaWrite(c,49,d);FpgaWriteBit(c,31,1,1);return (U1)(FpgaRead(c,58)+1u);}
 /// <summary>
 /// Stores value-1, so FpgaReadDelayB returns the original. Register 49 selects the entry, and
 /// register 31 bit 1 is set to pick channel B.
@@ -500,7 +500,7 @@ internal static unsafe void SramPortSelect(MOL.SRAM_PORT*c,U4 d){*(I4*)((U1*)c+2
 /// Bits 0-1 of the RAM number go to bits 6-7. For numbers 4 and up, bits 2-3 go to bits 4-5.
 /// Example: RAM 6 gives 0x80|0x10 = 0x90.
 /// </summary>
-internal static unsafe U1 SramPortAddressBits(MOL.SRAM_PORT*c){U1 d=(U1)((*(I4*)((U1*)c+24)&3)<<6);if((U4)(*(I4*)((U1*)c+24))>=4u){d=(U1)(d|((*(I4*)((U1*)c+24)&12)<<2));}U1 f=d;return f;}
+internal static unsafe U1 SramPortAddressBits(MOL.SRAM_PORT*c){U1 d=(U1)((*(I4*)((U1*)c+24)&3)<<6);if((U4)(*(I4*)((U1*)c+24))>=4u){d=(U1)(d|((*(I4*)((U1*)c+24)&12)<<2));}return d;}
 /// <summary>
 /// Clears every field after freeing the buffer, so a later SramPortClose does not free it again.
 /// </summary>
@@ -539,8 +539,8 @@ internal static unsafe void SignatureWriteBytes(MOL.SIGNATURE*c,U1*d){*(U1*)d=*(
 /// supply at least 32 bytes.
 /// </summary>
 internal static unsafe void SignatureWriteExtra(MOL.SIGNATURE*c,U1*d){*(U1*)d=*(U1*)((U1*)c+26);*(U1*)((U1*)d+1)=*(U1*)((U1*)c+27);for(I4 f=2;f<32;f=f+1){*(D*)((U1*)d+f)=0;}}
-internal static unsafe void SignatureManagerClear(MOL.SIGNATURE_MANAGER*c){if(*(I4*)((U1*)c+420)!=0){MOL.SIGNATURE*d=(MOL.SIGNATURE*)*(I4*)((U1*)c+420);void*f;if(d!=null){f=SignatureDelete(d,1);}else{f=null;}}*(I4*)((U1*)c+420)=0;*(I4*)((U1*)c+576)=0;*(D*)((U1*)c+20)=0;}
-internal static unsafe void*SignatureDelete(MOL.SIGNATURE*c,U4 d){SignatureDestroy(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
+internal static unsafe void SignatureManagerClear(MOL.SIGNATURE_MANAGER*c){if(*(I4*)((U1*)c+420)!=0){MOL.SIGNATURE*d=(MOL.SIGNATURE*)*(I4*)((U1*)c+420);if(d!=null){SignatureDelete(d,1);}}*(I4*)((U1*)c+420)=0;*(I4*)((U1*)c+576)=0;*(D*)((U1*)c+20)=0;}
+internal static unsafe void*SignatureDelete(MOL.SIGNATURE*c,U4 d){SignatureDestroy(c);if((d&1)!=0){delete(c);}return c;}
 internal static unsafe void SignatureManagerSetModified(MOL.SIGNATURE_MANAGER*c,bool d){*(bool*)((U1*)c+20)=d;}
 internal static unsafe void SynLoad(MOL.SYN.SYN_100*c,D*x){}
 internal static unsafe void SynClrReset(MOL.SYN.SYN_CLR*c){SynSetReset((MOL.SYN.SYN_100*)c,false);}
@@ -553,7 +553,7 @@ internal static unsafe void SynClear(MOL.SYN.SYN_100*c,U4 d,U4 f){}
 internal static unsafe void SynClear(MOL.SYN.SYN_100*c){}
 internal static unsafe void SynSet(MOL.SYN.SYN_100*c){}
 internal static unsafe void SynUpdate(MOL.SYN.SYN_100*c){}
-internal static unsafe U4 SynRead(MOL.SYN.SYN_100*c,U4 d){U4 f=0;return f;}
+internal static unsafe U4 SynRead(MOL.SYN.SYN_100*c,U4 d){return 0;}
 internal static unsafe void SynWriteA(MOL.SYN.SYN_100*c,U4 d){SynSetDataA(c,d);SynLatch(c);}
 /// <summary>
 /// Pulses three lines in a fixed order and pulses the middle one again at the end. Keep the order.
@@ -576,7 +576,7 @@ internal static unsafe void Uidc2Write(USB.UIDC2*c,U1*d){UsbxWriteBlock((USB.USB
 /// Port records are 8 bytes each from +492: the direction word first, then the value word at +4.
 /// </summary>
 internal static unsafe void Uidc2SetDirectionBit(USB.UIDC2*c,U4 d,U4 f,U4 h){set_bit((U4*)((U1*)c+492+(I4)(d*8u)),f,h);}
-internal static unsafe I4 Uidc2GetValueBit(USB.UIDC2*c,I4 d,I4 f){I4 h=bit((U4)(*(I4*)((U1*)c+492+d*8+4)),(U4)f);return h;}
+internal static unsafe I4 Uidc2GetValueBit(USB.UIDC2*c,I4 d,I4 f){return bit((U4)(*(I4*)((U1*)c+492+d*8+4)),(U4)f);}
 internal static unsafe void Uidc2SetValueBit(USB.UIDC2*c,I4 d,I4 f,I4 h){set_bit((U4*)((U1*)c+492+d*8+4),(U4)f,(U4)h);}
 /// <summary>
 /// Odd and even pins go to different ports of a pair. (pin-1)/2 picks the bit, in groups of 8 per
@@ -589,23 +589,23 @@ internal static unsafe void Uidc2MapPin(USB.UIDC2*c,I4 d,I4*f,I4*h){bool i;if((d
 /// from 7 down within each group of 8. Example: pin 3 maps to port 0, bit 6, and pin 4 to port 1,
 /// bit 6.
 /// </summary>
-internal static unsafe void Uidc2MapConnectorPin(USB.UIDC2*c,I4 d,I4*f,I4*h){I4 i,j;I4 l=d;if(d<=50){j=0;}else{j=6;d=d-50;}if((d-(d/2)*2)!=0){d=d>>1;i=d/8;d=d-(i*8);*h=7-d;*f=j+(i*2);}else{d=d-1;d=d>>1;i=d/8;d=d-(i*8);*h=7-d;*f=j+(i*2+1);}}
-internal static unsafe U4 Uidc2GetPortValue(USB.UIDC2*c,I4 d){U4 f=(U4)(*(I4*)((U1*)c+492+d*8+4));return f;}
+internal static unsafe void Uidc2MapConnectorPin(USB.UIDC2*c,I4 d,I4*f,I4*h){I4 i,j;if(d<=50){j=0;}else{j=6;d=d-50;}if((d-(d/2)*2)!=0){d=d>>1;i=d/8;d=d-(i*8);*h=7-d;*f=j+(i*2);}else{d=d-1;d=d>>1;i=d/8;d=d-(i*8);*h=7-d;*f=j+(i*2+1);}}
+internal static unsafe U4 Uidc2GetPortValue(USB.UIDC2*c,I4 d){return (U4)(*(I4*)((U1*)c+492+d*8+4));}
 internal static unsafe void Uidc2SetPortValue(USB.UIDC2*c,I4 d,U4 f){*(I4*)((U1*)c+492+d*8+4)=(I4)f;}
-internal static unsafe void*UserPageDelete(MOL.User_Page*c,U4 d){UserPageReset(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
+internal static unsafe void*UserPageDelete(MOL.User_Page*c,U4 d){UserPageReset(c);if((d&1)!=0){delete(c);}return c;}
 /// <summary>
 /// The page count is reloaded from +768 and both indices are cleared.
 /// </summary>
 internal static unsafe void PageManagerReset(MOL.uPage_Manager*c){*(I2*)((U1*)c+4)=(I2)(*(I4*)((U1*)c+768));*(I2*)((U1*)c+6)=0;*(I2*)((U1*)c+772)=0;}
-internal static unsafe U4 PageManagerGetMemorySize(MOL.uPage_Manager*c){U4 d=(U4)(*(I4*)((U1*)c+748));return d;}
+internal static unsafe U4 PageManagerGetMemorySize(MOL.uPage_Manager*c){return (U4)(*(I4*)((U1*)c+748));}
 internal static unsafe void PageManagerSetMemorySize(MOL.uPage_Manager*c,U4 d){*(I4*)((U1*)c+748)=(I4)d;}
 /// <summary>
 /// Page size is memory divided by page count, minus 16. Example: 65536 bytes over 4 pages gives
 /// 16368. A count of 0 divides by zero.
 /// </summary>
 internal static unsafe void PageManagerSetPageCount(MOL.uPage_Manager*c,U4 d){*(I4*)((U1*)c+768)=(I4)d;*(I2*)((U1*)c+4)=(I2)d;*(I4*)((U1*)c+752)=(I4)((U4)(*(I4*)((U1*)c+748))/(U4)(*(I4*)((U1*)c+768)))-16;PageManagerSelectPage(c,(I4)d-1);}
-internal static unsafe U4 PageManagerGetPageCount(MOL.uPage_Manager*c){U4 d=(U4)(*(I4*)((U1*)c+768));return d;}
-internal static unsafe I2 PageManagerGetPages(MOL.uPage_Manager*c){I2 d=*(I2*)((U1*)c+4);return d;}
+internal static unsafe U4 PageManagerGetPageCount(MOL.uPage_Manager*c){return (U4)(*(I4*)((U1*)c+768));}
+internal static unsafe I2 PageManagerGetPages(MOL.uPage_Manager*c){return *(I2*)((U1*)c+4);}
 /// <summary>
 /// Pages are 724 bytes apart and indexed by the short at +772. Waveforms use the same index with a
 /// 132-byte stride.
@@ -619,7 +619,7 @@ internal static unsafe void PageManagerFinish(MOL.uPage_Manager*c){UserPageFinis
 internal static unsafe void PageManagerSetPageFlag(MOL.uPage_Manager*c,bool d){UserPageSetFlag((MOL.User_Page*)(*(I4*)((U1*)c+16)+*(I2*)((U1*)c+772)*724),d);}
 internal static unsafe void PageManagerRestore(MOL.uPage_Manager*c){PageManagerConfigure(c,(U4)(*(I4*)((U1*)c+780)),(U4)(*(I4*)((U1*)c+784)));}
 internal static unsafe void PageManagerClearCounters(MOL.uPage_Manager*c){*(I4*)((U1*)c+760)=0;*(I4*)((U1*)c+764)=0;}
-internal static unsafe U4 PageManagerGetPageSize(MOL.uPage_Manager*c){U4 d=(U4)(*(I4*)((U1*)c+752));return d;}
+internal static unsafe U4 PageManagerGetPageSize(MOL.uPage_Manager*c){return (U4)(*(I4*)((U1*)c+752));}
 internal static unsafe void PageManagerSetPageSize(MOL.uPage_Manager*c,U4 d){*(I4*)((U1*)c+752)=(I4)d;}
 internal static unsafe void PageManagerStopUserPage(MOL.uPage_Manager*c){UserPageStop((MOL.User_Page*)((U1*)c+20));}
 internal static unsafe void PageManagerSend(MOL.uPage_Manager*c,TP*d,U4 f,U4 h){UserPageSend((MOL.User_Page*)((U1*)c+20),d,f,(U4*)((U1*)c+776),h);}
@@ -635,7 +635,7 @@ internal static unsafe void UserPageClear(MOL.User_Page*c){*(I2*)((U1*)c+144)=0;
 /// </summary>
 internal static unsafe void UserPageReset(MOL.User_Page*c){if(*(I2*)((U1*)c+136)==2){UserPageFinish(c);}if(*(I4*)((U1*)c+164)!=0){delete((void*)*(I4*)((U1*)c+164));}UserPageClear(c);}
 internal static unsafe void UserPageSetFlag(MOL.User_Page*c,bool d){if(d){*(I4*)((U1*)c+140)=*(I4*)((U1*)c+140)|1;}else{*(I4*)((U1*)c+140)=*(I4*)((U1*)c+140)&-2;}}
-internal static unsafe bool UserPageIsActive(MOL.User_Page*c){bool d;if(*(I2*)((U1*)c+136)!=0){d=true;}else{d=false;}return d;}
+internal static unsafe bool UserPageIsActive(MOL.User_Page*c){return *(I2*)((U1*)c+136)!=0;}
 internal static unsafe void UserPageSetRam(MOL.User_Page*c,I2 d){*(I2*)((U1*)c+172)=d;SramPortSelect((MOL.SRAM_PORT*)c,(U4)(*(I2*)((U1*)c+172)));}
 /// <summary>
 /// Stopping a page that is already at state 0 does nothing. Otherwise it finishes and ends in state
@@ -653,60 +653,60 @@ internal static unsafe void WfStyleFree(MOL.WF_style*c){if(*(I4*)((U1*)c+16)!=0)
 internal static unsafe void WfStyleClear(MOL.WF_style*c){*(I4*)((U1*)c+16)=0;*(I4*)c=0;*(I4*)((U1*)c+12)=0;*(I4*)((U1*)c+20)=0;*(I4*)((U1*)c+4)=0;*(I4*)((U1*)c+8)=0;}
 internal static unsafe MOL.DSP_Filter*DspFilterConstruct(MOL.DSP_Filter*c){*(I4*)c=0;*(I4*)((U1*)c+4)=0;return c;}
 internal static unsafe MOL.DSP_Filter*DspFilterConstruct(MOL.DSP_Filter*c,I4 d){*(I4*)c=0;*(I4*)((U1*)c+4)=0;DspFilterSetLength(c,d);return c;}
-internal static unsafe void*JeffPnsDelete(JEFF_pns*c,U4 d){JeffPnsDestroy(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
-internal static unsafe void*WfStyleDelete(MOL.WF_style*c,U4 d){WfStyleDestroy(c);if((d&1)!=0){delete(c);}void*f=c;return f;}
+internal static unsafe void*JeffPnsDelete(JEFF_pns*c,U4 d){JeffPnsDestroy(c);if((d&1)!=0){delete(c);}return c;}
+internal static unsafe void*WfStyleDelete(MOL.WF_style*c,U4 d){WfStyleDestroy(c);if((d&1)!=0){delete(c);}return c;}
 /// <summary>
 /// Only the low 8 bits of d survive the shift and 12-bit mask. Example: 0xAB gives 0xAB0, and 0x1AB
 /// gives the same value.
 /// </summary>
-internal static unsafe U4 WaveformScale(MOL.WAVEFORM*c,U4 d){U4 f=(d<<4)&4095;return f;}
+internal static unsafe U4 WaveformScale(MOL.WAVEFORM*c,U4 d){return (d<<4)&4095;}
 /// <summary>
 /// d*f is computed in 32 bits before dividing, so large products wrap. h must be nonzero.
 /// </summary>
-internal static unsafe U4 WaveformScale(MOL.WAVEFORM*c,U4 d,U4 f,U4 h){d=d*f;d=d/h;U4 i=d;return i;}
+internal static unsafe U4 WaveformScale(MOL.WAVEFORM*c,U4 d,U4 f,U4 h){d=d*f;d=d/h;return d;}
 /// <summary>
 /// The argument is in cycles, not radians: 0.25 gives about 1, and 1 gives about 0. Pi is truncated
 /// to 3.1415926.
 /// </summary>
-internal static unsafe R8 WaveformSin(MOL.WAVEFORM*c,R8 d){R8 f=sin(d*2*3.1415926);return f;}
-internal static unsafe R8 WaveformCos(MOL.WAVEFORM*c,R8 d){R8 f=cos(d*2*3.1415926);return f;}
-internal static unsafe R8 WaveformSample(MOL.WAVEFORM*c,U4 d,R8 f){R8 h=WaveformSin(c,d*f/ *(R8*)((U1*)c+496));return h;}
-internal static unsafe R8 WaveformTone(MOL.WAVEFORM*c,U4 d,U4 f,U4 h){R8 i=WaveformTone(c,d,f,h,*(R8*)((U1*)c+680));return i;}
+internal static unsafe R8 WaveformSin(MOL.WAVEFORM*c,R8 d){return sin(d*2*3.1415926);}
+internal static unsafe R8 WaveformCos(MOL.WAVEFORM*c,R8 d){return cos(d*2*3.1415926);}
+internal static unsafe R8 WaveformSample(MOL.WAVEFORM*c,U4 d,R8 f){return WaveformSin(c,d*f/ *(R8*)((U1*)c+496));}
+internal static unsafe R8 WaveformTone(MOL.WAVEFORM*c,U4 d,U4 f,U4 h){return WaveformTone(c,d,f,h,*(R8*)((U1*)c+680));}
 /// <summary>
 /// Phase is fractional cycles plus degrees/360. Example: index 25 of 100 points, 1 cycle and a
 /// phase of 90 gives 0.5 cycle, so the result is about 0.
 /// </summary>
-internal static unsafe R8 WaveformTone(MOL.WAVEFORM*c,U4 index,U4 cycles,U4 points,R8 ini_phase){R8 d=(R8)index/(R8)points;d=d*cycles;d=d+ini_phase/360;R8 f=WaveformSin(c,d);return f;}
+internal static unsafe R8 WaveformTone(MOL.WAVEFORM*c,U4 index,U4 cycles,U4 points,R8 ini_phase){R8 d=(R8)index/(R8)points;d=d*cycles;d=d+ini_phase/360;return WaveformSin(c,d);}
 internal static unsafe void WaveformSetEnable(MOL.WAVEFORM*c,U4 d){if(d!=0){*(I4*)((U1*)c+16)=*(I4*)((U1*)c+16)|1;}else{*(I4*)((U1*)c+16)=*(I4*)((U1*)c+16)&-2;}}
 /// <summary>
 /// Rounds to nearest by hand: the fraction is truncated, then 1 is added if it was 0.5 or more.
 /// Example: 12.6 gives 13 and 12.4 gives 12. Negative products cannot be represented in U4.
 /// </summary>
-internal static unsafe U4 WaveformPointIndex(MOL.WAVEFORM*c,R8 d){d=d* *(R8*)((U1*)c+656);d=d+1;d=d*(U4)(*(I4*)((U1*)c+652));U4 f=(U4)d;if(fabs(d-f)>=0.5){f=f+1;}U4 h=f;return h;}
+internal static unsafe U4 WaveformPointIndex(MOL.WAVEFORM*c,R8 d){d=d* *(R8*)((U1*)c+656);d=d+1;d=d*(U4)(*(I4*)((U1*)c+652));U4 f=(U4)d;if(fabs(d-f)>=0.5){f=f+1;}return f;}
 /// <summary>
 /// (1+cos(2*pi*d/N))/2, with N at +676: d=0 gives 1 and d=N/2 gives 0. N must not be 0.
 /// </summary>
-internal static unsafe R8 WaveformRaisedCosine(MOL.WAVEFORM*c,U4 d){R8 f=d;f=1+cos(6.2831852*f/(U4)(*(I4*)((U1*)c+676)));f=f/2;R8 h=f;return h;}
+internal static unsafe R8 WaveformRaisedCosine(MOL.WAVEFORM*c,U4 d){R8 f=d;f=1+cos(6.2831852*f/(U4)(*(I4*)((U1*)c+676)));f=f/2;return f;}
 /// <summary>
 /// Type 1 is Blackman, 2 is Hann and 3 is Hamming, over the length at +72. Any other type returns
 /// 1, a rectangular window. A length of 0 gives NaN or infinity.
 /// </summary>
 internal static unsafe R8 WaveformWindow(MOL.WAVEFORM*c,U4 d){R8 f;U4 h=(U4)(*(I4*)((U1*)c+68));switch(h){case 1:f=0.42-0.5*cos(6.2831852*d/(U4)(*(I4*)((U1*)c+72)))+0.08*cos(12.5663704*d/(U4)(*(I4*)((U1*)c+72)));break;case 2:f=0.5-0.5*cos(6.2831852*d/(U4)(*(I4*)((U1*)c+72)));break;case 3:f=0.54-0.46*cos(6.2831852*d/(U4)(*(I4*)((U1*)c+72)));break;default:f=1;break;}return f;}
-internal static unsafe R8 WaveformWindowed(MOL.WAVEFORM*c,U4 d,U4 f){R8 h=WaveformWindow(c,d)*WaveformSample(c,d,f);return h;}
+internal static unsafe R8 WaveformWindowed(MOL.WAVEFORM*c,U4 d,U4 f){return WaveformWindow(c,d)*WaveformSample(c,d,f);}
 /// <summary>
 /// Limits the sample to 12 bits and then applies the mask at +504.
 /// </summary>
-internal static unsafe U4 WaveformMasked(MOL.WAVEFORM*c,U4 d,U4 f){U4 h=WaveformSampleCode(c,d,f)&4095&(U4)(*(I4*)((U1*)c+504));return h;}
+internal static unsafe U4 WaveformMasked(MOL.WAVEFORM*c,U4 d,U4 f){return WaveformSampleCode(c,d,f)&4095&(U4)(*(I4*)((U1*)c+504));}
 /// <summary>
 /// Spreads the low four bits of d into separate nibbles in reverse order: bit 3 goes to nibble 0
 /// and bit 0 to nibble 3. The result is then shifted left by f.
 /// </summary>
-internal static unsafe U4 WaveformReverseBits(MOL.WAVEFORM*c,U4 d,U4 f){I4 h;U4 i=0;for(h=0;h<4;h=h+1){i=i|(U4)(bit(d,(U4)(3-h))<<(h*4));}U4 j=i<<(I4)f;return j;}
+internal static unsafe U4 WaveformReverseBits(MOL.WAVEFORM*c,U4 d,U4 f){I4 h;U4 i=0;for(h=0;h<4;h=h+1){i=i|(U4)(bit(d,(U4)(3-h))<<(h*4));}return i<<(I4)f;}
 /// <summary>
 /// Same range test as DsmRangeFlag, but here the flag is bit 14 (0x4000).
 /// </summary>
-internal static unsafe U4 WaveformRangeFlag(MOL.WAVEFORM*c,U4 d){U4 f;if(d>=16&&d<=4096){f=0;}else{f=0x4000;}U4 h=f;return h;}
-internal static unsafe U4 WaveformExtra(MOL.WAVEFORM*c,U4 d){U4 f=0;return f;}
+internal static unsafe U4 WaveformRangeFlag(MOL.WAVEFORM*c,U4 d){U4 f;if(d>=16&&d<=4096){f=0;}else{f=0x4000;}return f;}
+internal static unsafe U4 WaveformExtra(MOL.WAVEFORM*c,U4 d){return 0;}
 /// <summary>
 /// Sets bit 0 of +8 and clears the two other words.
 /// </summary>
@@ -718,7 +718,7 @@ internal static unsafe void WfManagerDestroy(MOL.WF_Manager*c){WfManagerFree(c);
 /// </summary>
 internal static unsafe void WfManagerFree(MOL.WF_Manager*c){if(*(I4*)((U1*)c+144)!=0){for(I4 d=0;d<*(I4*)((U1*)c+136);d=d+1){WfDestroy((MOL.WF*)(*(I4*)((U1*)c+144)+d*132));}delete((void*)*(I4*)((U1*)c+144));*(I4*)((U1*)c+144)=0;}string_delete((D**)((U1*)c+152));}
 internal static unsafe void WfManagerSetPath(MOL.WF_Manager*c,D*d){string_delete((D**)((U1*)c+148));strasgn((D**)((U1*)c+148),d);}
-internal static unsafe MOL.WF*WfAssign(MOL.WF*c,MOL.WF*d){WfuAssign((MOL.Waveform.WFU*)c,(MOL.Waveform.WFU*)d);*(I4*)((U1*)c+80)=*(I4*)((U1*)d+80);*(I4*)((U1*)c+84)=*(I4*)((U1*)d+84);*(I4*)((U1*)c+88)=*(I4*)((U1*)d+88);*(I4*)((U1*)c+92)=*(I4*)((U1*)d+92);*(I4*)((U1*)c+96)=*(I4*)((U1*)d+96);*(I4*)((U1*)c+100)=*(I4*)((U1*)d+100);*(I4*)((U1*)c+104)=*(I4*)((U1*)d+104);*(I4*)((U1*)c+108)=*(I4*)((U1*)d+108);*(I4*)((U1*)c+112)=*(I4*)((U1*)d+112);*(I4*)((U1*)c+116)=*(I4*)((U1*)d+116);*(I4*)((U1*)c+120)=*(I4*)((U1*)d+120);*(I4*)((U1*)c+124)=*(I4*)((U1*)d+124);*(U1*)((U1*)c+128)=*(U1*)((U1*)d+128);MOL.WF*f=c;return f;}
+internal static unsafe MOL.WF*WfAssign(MOL.WF*c,MOL.WF*d){WfuAssign((MOL.Waveform.WFU*)c,(MOL.Waveform.WFU*)d);*(I4*)((U1*)c+80)=*(I4*)((U1*)d+80);*(I4*)((U1*)c+84)=*(I4*)((U1*)d+84);*(I4*)((U1*)c+88)=*(I4*)((U1*)d+88);*(I4*)((U1*)c+92)=*(I4*)((U1*)d+92);*(I4*)((U1*)c+96)=*(I4*)((U1*)d+96);*(I4*)((U1*)c+100)=*(I4*)((U1*)d+100);*(I4*)((U1*)c+104)=*(I4*)((U1*)d+104);*(I4*)((U1*)c+108)=*(I4*)((U1*)d+108);*(I4*)((U1*)c+112)=*(I4*)((U1*)d+112);*(I4*)((U1*)c+116)=*(I4*)((U1*)d+116);*(I4*)((U1*)c+120)=*(I4*)((U1*)d+120);*(I4*)((U1*)c+124)=*(I4*)((U1*)d+124);*(U1*)((U1*)c+128)=*(U1*)((U1*)d+128);return c;}
 internal static unsafe void WfManagerInitAll(MOL.WF_Manager*c){for(I4 d=0;d<*(I4*)((U1*)c+136);d=d+1){WfClear((MOL.WF*)(*(I4*)((U1*)c+144)+d*132));}}
 /// <summary>
 /// The count at +4 starts at 8 and the flag byte at +8 starts set.
@@ -726,8 +726,8 @@ internal static unsafe void WfManagerInitAll(MOL.WF_Manager*c){for(I4 d=0;d<*(I4
 internal static unsafe MOL.Waveform.WFU_Marker*WfuMarkerConstruct(MOL.Waveform.WFU_Marker*c){*(I4*)c=0;*(I4*)((U1*)c+4)=8;*(D*)((U1*)c+8)=1;*(D*)((U1*)c+9)=0;return c;}
 internal static unsafe void WfSetPath(MOL.WF*c,D*d,D*f){strasgn((D**)((U1*)c+16),d);strasgn((D**)((U1*)c+12),f);}
 internal static unsafe void WfDestroy(MOL.WF*c){WfuDestroy((MOL.Waveform.WFU*)c);if(*(I4*)((U1*)c+92)!=0){delete((void*)*(I4*)((U1*)c+92));}if(*(I4*)((U1*)c+96)!=0){delete((void*)*(I4*)((U1*)c+96));}*(I4*)((U1*)c+88)=0;*(I4*)((U1*)c+84)=0;string_delete((D**)((U1*)c+100));*(I4*)((U1*)c+80)=0;}
-internal static unsafe bool WfIsEmpty(MOL.WF*c){bool d;if(*(I4*)((U1*)c+8)!=0){d=false;}else{d=true;}return d;}
-internal static unsafe bool WfHasNoFile(MOL.WF*c){bool d;if(*(I4*)((U1*)c+12)!=0){d=false;}else{d=true;}return d;}
+internal static unsafe bool WfIsEmpty(MOL.WF*c){return *(I4*)((U1*)c+8)==0;}
+internal static unsafe bool WfHasNoFile(MOL.WF*c){return *(I4*)((U1*)c+12)==0;}
 internal static unsafe void WfuDestroy(MOL.Waveform.WFU*c){string_delete((D**)((U1*)c+16));string_delete((D**)((U1*)c+8));string_delete((D**)((U1*)c+12));*(I4*)((U1*)c+4)=0;*(I4*)((U1*)c+32)=0;}
 internal static unsafe void WfuDeleteFile(MOL.Waveform.WFU*c){_unlink((D*)*(I4*)((U1*)c+12));}
 /// <summary>
@@ -786,12 +786,12 @@ internal static unsafe void eim(USB.USB_IDC*c,U4 d,I4 f,I4 h){}
 internal static unsafe void eip(USB.USB_IDC*c,U4 d,U4 f){}
 internal static unsafe void eis(USB.USB_IDC*c){}
 internal static unsafe void UsbxReadBlock(USB.USBX*c,U4 d,U4*f,I4 h){}
-internal static unsafe U4 ModuleGetStatus(MOL.Module*c){U4 d=0;return d;}
-internal static unsafe U1 FpgaRead(MOL.Module_FPGA*c,U1 d){U1 f=0;return f;}
+internal static unsafe U4 ModuleGetStatus(MOL.Module*c){return 0;}
+internal static unsafe U1 FpgaRead(MOL.Module_FPGA*c,U1 d){return 0;}
 internal static unsafe void FpgaWrite(MOL.Module_FPGA*c,U1 d,U1 f){FpgaSetShadow(c,d,f);FpgaUpdate(c);}
 internal static unsafe void FpgaWriteBit(MOL.Module_FPGA*c,U1 d,U1 f,U1 h){U1 i=FpgaGetShadow(c,d);if(h!=0){i=(U1)(i|(1u<<f));}else{i=(U1)(i&~(1u<<f));}FpgaWrite(c,d,i);}
 internal static unsafe void FpgaWriteBank(MOL.Module_FPGA*c,U1 bank,U1 register,U1 value){}
-internal static unsafe U1 FpgaReadBank(MOL.Module_FPGA*c,U1 bank,U1 register){U1 d=0;return d;}
+internal static unsafe U1 FpgaReadBank(MOL.Module_FPGA*c,U1 bank,U1 register){return 0;}
 internal static unsafe void LogSetFileName(MY_LOG*c,D*d){string_delete((D**)c);strasgn((D**)c,d);}
 internal static unsafe void SynSetDataA(MOL.SYN.SYN_100*c,U4 d){SynSet(c,0u,d);}
 internal static unsafe void SynSetDataB(MOL.SYN.SYN_100*c,U4 d){SynSet(c,1u,d);}
@@ -821,7 +821,7 @@ internal static unsafe void DspFilterSetLength(MOL.DSP_Filter*c,I4 d){*(I4*)c=d;
 /// <summary>
 /// The windowed sample offset to 0..4094.
 /// </summary>
-internal static unsafe U4 WaveformSampleCode(MOL.WAVEFORM*c,U4 d,U4 f){U4 h=(U4)(2047*(1+WaveformWindowed(c,d,f)));return h;}
+internal static unsafe U4 WaveformSampleCode(MOL.WAVEFORM*c,U4 d,U4 f){return (U4)(2047*(1+WaveformWindowed(c,d,f)));}
 internal static unsafe MOL.WF*WfConstruct(MOL.WF*c){WfClear(c);return c;}
 internal static unsafe void WfClear(MOL.WF*c){*(I4*)((U1*)c+4)=0;*(I4*)((U1*)c+8)=0;*(I4*)((U1*)c+12)=0;*(I4*)((U1*)c+16)=0;*(I4*)((U1*)c+32)=0;*(I4*)((U1*)c+80)=0;*(I4*)((U1*)c+84)=0;*(I4*)((U1*)c+88)=0;*(I4*)((U1*)c+92)=0;*(I4*)((U1*)c+96)=0;*(I4*)((U1*)c+100)=0;}
 /// <summary>

@@ -195,7 +195,7 @@ namespace MOL.DSM2
 			    // Unsigned subtraction: if chirp2 is below chirp1 the difference wraps rather than
 			    // going negative.
 			    length = (UInt32)((chirp2 - chirp1) / range);
-			    datalength = (UInt32)(length + 1);
+			    datalength = length + 1;
 			    // Short chirps under 64 steps override marker_width with a quarter of the step
 			    // count.
 			    if (length < 64)
