@@ -10,9 +10,9 @@ using D = System.SByte;
 using R8 = System.Double;
 unsafe internal partial class Module1
 {
-public static extern unsafe std.r*StringCopyConstruct(std.r*p0,std.r*p1);
-public static extern unsafe void StringDestroy(std.r*p0);
-public static extern unsafe D*StringCStr(std.r*p0);
+public static extern unsafe std.basic_string*StringCopyConstruct(std.basic_string*p0,std.basic_string*p1);
+public static extern unsafe void StringDestroy(std.basic_string*p0);
+public static extern unsafe D*StringCStr(std.basic_string*p0);
 public static extern unsafe std.cy*CyCopyConstruct(std.cy*p0,std.cy*p1);
 public static extern unsafe std.cv*CvCopyConstruct(std.cv*p0,std.cv*p1);
 public static extern unsafe std.dj*DjCopyConstruct(std.dj*p0,std.dj*p1);
@@ -113,8 +113,8 @@ public static extern unsafe void FuWrite(FU*p0,D*p1);
 public static extern unsafe void FuClose(FU*p0);
 public static extern unsafe I4 _unlink(D*p0);
 internal static unsafe std._Iterator_base*IteratorBaseCopy(std._Iterator_base*c,std._Iterator_base*_Right){*(I4*)c=0;*(I4*)((U1*)c+4)=0;IteratorBaseAdopt(c,_Right);return c;}
-internal static unsafe D*LogicErrorWhat(std.logic_error*c){return StringCStr((std.r*)((U1*)c+12));}
-internal static unsafe D*RuntimeErrorWhat(std.runtime_error*c){return StringCStr((std.r*)((U1*)c+12));}
+internal static unsafe D*LogicErrorWhat(std.logic_error*c){return StringCStr((std.basic_string*)((U1*)c+12));}
+internal static unsafe D*RuntimeErrorWhat(std.runtime_error*c){return StringCStr((std.basic_string*)((U1*)c+12));}
 internal static unsafe void SetOutputEnable(MOL.FW_ASIC*c,bool d){if(d){*(D*)((U1*)c+52)=1;}else{*(D*)((U1*)c+52)=0;}FwAsicSend(c,2u,(U4)(d?1:0));}
 /// <summary>
 /// Any nonzero argument is stored as 1 before it is sent.

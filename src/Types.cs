@@ -22,7 +22,7 @@ struct _GUID {}
 
 namespace std
 {
-	struct r {}
+	struct basic_string {}
 	struct cy {}
 	struct cv {}
 	struct dj {}
