@@ -539,7 +539,7 @@ internal static unsafe void SignatureWriteBytes(MOL.SIGNATURE*c,U1*d){*(U1*)d=*(
 /// supply at least 32 bytes.
 /// </summary>
 internal static unsafe void SignatureWriteExtra(MOL.SIGNATURE*c,U1*d){*(U1*)d=*(U1*)((U1*)c+26);*(U1*)((U1*)d+1)=*(U1*)((U1*)c+27);for(I4 f=2;f<32;f=f+1){*(D*)((U1*)d+f)=0;}}
-internal static unsafe void SignatureManagerClear(MOL.SIGNATURE_MANAGER*c){if(*(I4*)((U1*)c+420)!=0){MOL.SIGNATURE*d=(MOL.SIGNATURE*)*(I4*)((U1*)c+420);if(d!=null){SignatureDelete(d,1);}}*(I4*)((U1*)c+420)=0;*(I4*)((U1*)c+576)=0;*(D*)((U1*)c+20)=0;}
+internal static unsafe void SignatureManagerClear(MOL.SIGNATURE_MANAGER*c){if(*(I4*)((U1*)c+420)!=0){SignatureDelete((MOL.SIGNATURE*)*(I4*)((U1*)c+420),1);}*(I4*)((U1*)c+420)=0;*(I4*)((U1*)c+576)=0;*(D*)((U1*)c+20)=0;}
 internal static unsafe void*SignatureDelete(MOL.SIGNATURE*c,U4 d){SignatureDestroy(c);if((d&1)!=0){delete(c);}return c;}
 internal static unsafe void SignatureManagerSetModified(MOL.SIGNATURE_MANAGER*c,bool d){*(bool*)((U1*)c+20)=d;}
 internal static unsafe void SynLoad(MOL.SYN.SYN_100*c,D*x){}
